@@ -1,0 +1,12 @@
+namespace LibDccDomain
+{
+    /// <summary>
+    /// Output formats an exporter can produce.
+    /// </summary>
+    public enum ExporterFormat
+    {
+        Html,
+        Pdf,
+        Csv
+    }
+}

@@ -1,0 +1,56 @@
+using System;
+using System.IO;
+using System.Windows.Forms;
+using ElviMex.Utils;
+using Xunit;
+
+namespace DccSuite.Tests.ElviMexUtils
+{
+	public class TraceAndExportTests
+	{
+		[Fact]
+		public void TraceMgrAppendsTypedLinesToItsLogFile()
+		{
+			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			Directory.CreateDirectory(folder);
+			TraceMgr trace = Singleton<TraceMgr>.Instance;
+			trace.Initialization(folder, "trace.txt", false);
+
+			Assert.True(trace.AddStartMessage());
+			Assert.True(trace.Add(TraceType.Warning, "low voltage"));
+			Assert.True(trace.AddWithStackTrace(TraceType.Err_Fatal, new InvalidOperationException("boom")));
+
+			string[] lines = File.ReadAllLines(trace.LogFilePath);
+			Assert.Contains(lines, l => l.EndsWith(" - INFO - START APPLICATION : Let's go !"));
+			Assert.Contains(lines, l => l.EndsWith(" - WARNING - low voltage"));
+			Assert.Contains(lines, l => l.Contains(" - FATAL ERROR - boom - "));
+		}
+
+		[Fact]
+		public void TraceMgrReportsAnUnwritableLogFile()
+		{
+			TraceMgr trace = new TraceMgr();
+			trace.LogFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "no", "log.txt");
+			Assert.False(trace.Add(TraceType.Info, "lost"));
+			Assert.False(string.IsNullOrEmpty(trace.LastErrorMessage));
+		}
+
+		[Fact]
+		public void TreeViewIsWrittenIndentedByLevel()
+		{
+			var tree = new TreeView();
+			TreeNode root = tree.Nodes.Add("Decoder A");
+			root.Nodes.Add("CV1 missing");
+			root.Nodes[0].Nodes.Add("line 3");
+			tree.Nodes.Add("Decoder B");
+			string path = Path.GetTempFileName();
+
+			new TreeViewTextFileExporter(path).ExportTreeView(tree);
+
+			string[] lines = File.ReadAllLines(path);
+			Assert.StartsWith("Date de création : ", lines[0]);
+			Assert.Equal(new[] { "Decoder A", "  CV1 missing", "    line 3", "Decoder B" }, new[] { lines[1], lines[2], lines[3], lines[4] });
+			File.Delete(path);
+		}
+	}
+}

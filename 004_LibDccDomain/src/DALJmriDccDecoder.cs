@@ -19,6 +19,9 @@ namespace LibDccDomain
 
         private IProgressBar _progBar;
 
+        // Set from another thread by StopLoadingFile.
+        private volatile bool _bStopLoading;
+
         #region XML Constants
 
         private const string XML_NODE_ROOT_DECOD_CONFIG = "decoder-config";
@@ -115,6 +118,9 @@ namespace LibDccDomain
             writer.WriteStartElement(XML_NODE_FAMILY);
             writer.WriteAttributeString(XML_ATT_NAME, jmriDecoder.Family);
             writer.WriteAttributeString(XML_ATT_MFG, jmriDecoder.Manufacturer);
+            // On the family, where LoadFile reads it.
+            if (modelVersionID.HasValue)
+                writer.WriteAttributeString(XML_ATT_LOW_VERSION_ID, modelVersionID.Value.ToString());
 
             writer.WriteStartElement(XML_ATT_MODEL);    // model
             // Only the first model is written. An empty ListModels throws.
@@ -122,8 +128,6 @@ namespace LibDccDomain
             if (jmriDecoder.ListModels[0].ListOutput != null)
                 writer.WriteAttributeString(XML_ATT_NUM_OUTS, jmriDecoder.ListModels[0].ListOutput.Count.ToString());
             writer.WriteAttributeString(XML_ATT_NUM_FNS, jmriDecoder.ListModels[0].NumberOfFunctions.ToString());
-            if (modelVersionID.HasValue)
-                writer.WriteAttributeString(XML_ATT_LOW_VERSION_ID, modelVersionID.Value.ToString());
             // ListOutput is checked for null above but iterated here without a check, so a null
             // list throws at this point.
             foreach (JmriOutput jmriOutput in jmriDecoder.ListModels[0].ListOutput)
@@ -199,6 +203,7 @@ namespace LibDccDomain
         public JmriDccDecoder LoadFile(string strFilePath)
         {
             JmriDccDecoder newDccDecoder = new JmriDccDecoder();
+            newDccDecoder.FilePath = strFilePath;
             XmlDocument xmlDoc;
             XmlNode xmlDecoder, xmlFamily, xmlVar, xmlResets;
 
@@ -248,7 +253,7 @@ namespace LibDccDomain
             newDccDecoder.VersionLowID = GetAttributeSafelyInt(xmlFamily, XML_ATT_LOW_VERSION_ID, -9999, strFilePath);
             newDccDecoder.VersionHighID = GetAttributeSafelyInt(xmlFamily, XML_ATT_HIGH_VERSION_ID, 9999, strFilePath);
             // Special cases : No VersionLowID or HighID defined only in xml file
-            if (newDccDecoder.VersionLowID == -9999 && newDccDecoder.VersionLowID != 9999)
+            if (newDccDecoder.VersionLowID == -9999 && newDccDecoder.VersionHighID != 9999)
                 newDccDecoder.VersionLowID = newDccDecoder.VersionHighID;
             else if (newDccDecoder.VersionLowID != -9999 && newDccDecoder.VersionHighID == 9999)
                 newDccDecoder.VersionHighID = newDccDecoder.VersionLowID;
@@ -373,17 +378,45 @@ namespace LibDccDomain
         /// <summary>
         /// Load all decoder files from folder defined in constructor.
         /// </summary>
+        /// <param name="bNewLoading">False to go on after LoadFilesForFastLoad</param>
+        /// <param name="astrFilesAlreadyLoaded">Files given to LoadFilesForFastLoad, skipped here, or null</param>
         /// <returns>List of all decoders loaded</returns>
-        public List<JmriDccDecoder> LoadAllFiles()
+        public List<JmriDccDecoder> LoadAllFiles(bool bNewLoading, string[] astrFilesAlreadyLoaded)
+        {
+            return LoadFiles(bNewLoading, astrFilesAlreadyLoaded, false);
+        }
+
+        /// <summary>
+        /// Load only the listed decoder files of the folder (the decoders of the loco files).
+        /// </summary>
+        /// <param name="astrFilesToLoad">Paths of the files, as JmriDccDecoder.FilePath gives them</param>
+        /// <returns>List of the decoders loaded</returns>
+        public List<JmriDccDecoder> LoadFilesForFastLoad(string[] astrFilesToLoad)
+        {
+            return LoadFiles(true, astrFilesToLoad, true);
+        }
+
+        /// <summary>
+        /// Makes a running LoadAllFiles or LoadFilesForFastLoad return after the current file.
+        /// </summary>
+        public void StopLoadingFile()
+        {
+            _bStopLoading = true;
+        }
+
+        private List<JmriDccDecoder> LoadFiles(bool bNewLoading, string[] astrFilesListed, bool bOnlyListedFiles)
         {
             List<JmriDccDecoder> listDecoders = new List<JmriDccDecoder>();
-            // The error stack is cleared per run, so it only reflects the last LoadAllFiles call.
-            // Single LoadFile calls keep adding to it.
-            this._listLoadingErrorStack.Clear();
-            if (this._progBar != null)
+            // The error stack is cleared per new loading, so it only reflects the last one and the
+            // full loading that goes on from it. Single LoadFile calls keep adding to it.
+            if (bNewLoading)
             {
-                this._progBar.MinimumValue = 0;
-                this._progBar.Value = 0;
+                this._listLoadingErrorStack.Clear();
+                if (this._progBar != null)
+                {
+                    this._progBar.MinimumValue = 0;
+                    this._progBar.Value = 0;
+                }
             }
 
             // Test for folder existance
@@ -403,6 +436,15 @@ namespace LibDccDomain
             // Read files one by one
             foreach (string strCurrentFile in aAllFilesFound)
             {
+                if (_bStopLoading)
+                {
+                    break;
+                }
+                // The fast load takes only the listed files, the full load after it the others.
+                if ((astrFilesListed != null && Array.IndexOf(astrFilesListed, strCurrentFile) != -1) != bOnlyListedFiles)
+                {
+                    continue;
+                }
                 JmriDccDecoder newDccDecoder = LoadFile(strCurrentFile);
                 if (newDccDecoder != null)
                 {
@@ -410,8 +452,8 @@ namespace LibDccDomain
                 }
                 if (this._progBar != null)
                 {
-                    // The progress bar advances for every file, including those that failed, so it
-                    // ends at MaximumValue.
+                    // The progress bar advances for every file read, including those that failed, so
+                    // it ends at MaximumValue once the fast and the full loads are done.
                     this._progBar.Value++;
                 }
             }
@@ -636,9 +678,9 @@ namespace LibDccDomain
 
         private string GetPathFromIncludeAttribute(XmlNode xmlNode)
         {
-            // Maps JMRI include URLs onto the local decoder folder with backslash separators. An
+            // Maps JMRI include URLs onto the local decoder folder with the system's separators. An
             // href with another prefix stays as it is.
-            return GetAttributeSafely(xmlNode, "href").Replace("http://jmri.org/xml/decoders", this._strDecodersFolderPath).Replace("/", "\\");
+            return GetAttributeSafely(xmlNode, "href").Replace("http://jmri.org/xml/decoders", this._strDecodersFolderPath).Replace('/', Path.DirectorySeparatorChar);
         }
 
         private string GetLabelFromAttributeOrElement(XmlNode node)

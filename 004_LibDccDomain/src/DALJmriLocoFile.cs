@@ -46,6 +46,7 @@ namespace LibDccDomain
         private const string XML_KEY_LOCO_TIME = "LocomotiveTime";
         private const string XML_KEY_LOCO_SPEED = "LocomotiveMaxSpeed";
         private const string XML_KEY_DECODER_MFG = "DecoderMfg";
+        private const string XML_KEY_LOCO_STATUS = "LocomotiveStatus";
 
         // JMRI iCV
         private const string XML_ICV_PI_CV = "piCv";
@@ -293,6 +294,8 @@ namespace LibDccDomain
             {
                 currentLocoFile.DccDecoderFamilyName = ExtractAttributeSafely(
                     xmlDecoderNode, XML_ATT_DECODER_FAMILY);
+                currentLocoFile.DccDecoderModel = ExtractAttributeSafely(
+                    xmlDecoderNode, XML_ATT_DECODER_MODEL);
             }
 
             //When xml value node null -> file unvalid
@@ -338,6 +341,10 @@ namespace LibDccDomain
                     xmlAttributePairsNode, XML_KEY_LOCO_SPEED);
                 currentLocoFile.DccDecoderManufacturer = ExtractChildNodeIfExist(
                     xmlAttributePairsNode, XML_KEY_DECODER_MFG);
+                // A file without a known status keeps the first one.
+                LocoStatus status;
+                if (Enum.TryParse(ExtractChildNodeIfExist(xmlAttributePairsNode, XML_KEY_LOCO_STATUS), out status))
+                    currentLocoFile.Status = status;
             }
 
             return currentLocoFile;
@@ -364,7 +371,7 @@ namespace LibDccDomain
             //Xml Writer
             XmlTextWriter xmlLocoWriter =
                 new XmlTextWriter(
-                    _strMainFolderPath + @"\" + locoFile.FileFileName, Encoding.UTF8);
+                    Path.Combine(_strMainFolderPath, locoFile.FileFileName), Encoding.UTF8);
 
             //Make the xml file more beautiful (line identation)
             xmlLocoWriter.Formatting = Formatting.Indented;
@@ -406,6 +413,7 @@ namespace LibDccDomain
             WriteKeyValuePair(xmlLocoWriter, XML_KEY_LOCO_TIME, locoFile.LocomotiveTime);
             WriteKeyValuePair(xmlLocoWriter, XML_KEY_LOCO_SPEED, locoFile.LocomotiveMaxSpeed);
             WriteKeyValuePair(xmlLocoWriter, XML_KEY_DECODER_MFG, locoFile.DccDecoderManufacturer);
+            WriteKeyValuePair(xmlLocoWriter, XML_KEY_LOCO_STATUS, locoFile.Status.ToString());
             xmlLocoWriter.WriteEndElement();
 
             xmlLocoWriter.WriteStartElement(XML_VALUES);
@@ -462,7 +470,7 @@ namespace LibDccDomain
         {
             // The path is built from the stored FileFileName, so it must still name the file on
             // disk.
-            string strFilePath = _strMainFolderPath + @"\" + locoFile.FileFileName;
+            string strFilePath = Path.Combine(_strMainFolderPath, locoFile.FileFileName);
 
             if (!File.Exists(strFilePath))
                 return;
@@ -471,12 +479,21 @@ namespace LibDccDomain
         }
 
         /// <summary>
+        /// Set the status of a loco file and save the file
+        /// </summary>
+        public void UpdateLocoFileStatus(LocoFile locoFile, LocoStatus status)
+        {
+            locoFile.Status = status;
+            SaveLocoFile(locoFile);
+        }
+
+        /// <summary>
         /// Check if a loco file is already exist
         /// </summary>
         public bool LocoFileAlreadyExistInMainFolder(LocoFile locoFile)
         {
-            return File.Exists(_strMainFolderPath + @"\"
-                + CreateLocoFileFileName(locoFile) + FILE_EXT);
+            return File.Exists(Path.Combine(_strMainFolderPath,
+                CreateLocoFileFileName(locoFile) + FILE_EXT));
         }
 
         /// <summary>

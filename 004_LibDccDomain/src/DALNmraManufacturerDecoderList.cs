@@ -8,20 +8,20 @@ namespace LibDccDomain
     {
 
         private string _strFilePath;
-        private Dictionary<int, string> _dicIdMfg;
+        private List<NmraManufacturer> _listMfg;
 
         public DALNmraManufacturerDecoderList(string strFilePath)
         {
             _strFilePath = strFilePath;
-            _dicIdMfg = new Dictionary<int, string>();
+            _listMfg = new List<NmraManufacturer>();
         }
 
 
         /// <summary>
-        /// Load manufacturer names
+        /// Load manufacturer names: one "code:name:country" line each, the country being optional
         /// </summary>
         /// <returns>List of manufacturer with Id</returns>
-        public Dictionary<int, string> LoadManufacturerList()
+        public List<NmraManufacturer> LoadManufacturerList()
         {
             if (!File.Exists(_strFilePath))
             {
@@ -29,9 +29,9 @@ namespace LibDccDomain
                 throw new Exception(Properties.Resources.dalNmraMfgListFileNotFound);
             }
             string[] astrFileLines = File.ReadAllLines(_strFilePath);
-            // Clearing lets a second call reload without duplicate-key failures. The same
-            // dictionary instance is returned each time.
-            _dicIdMfg.Clear();
+            // Clearing lets a second call reload without duplicates. The same list instance is
+            // returned each time.
+            _listMfg.Clear();
             foreach (string strLine in astrFileLines)
             {
                 if (strLine.Length == 0 || strLine[0] == ';' || !strLine.Contains(":"))
@@ -40,10 +40,14 @@ namespace LibDccDomain
                 int iIndexSemicolon = strLine.IndexOf(":");
                 int iMfgId = 0;
                 if (int.TryParse(strLine.Substring(0, iIndexSemicolon), out iMfgId))
-                    _dicIdMfg.Add(iMfgId, strLine.Substring(iIndexSemicolon + 1));
+                {
+                    string[] astrNameCountry = strLine.Substring(iIndexSemicolon + 1).Split(':');
+                    _listMfg.Add(new NmraManufacturer { Code = iMfgId, Name = astrNameCountry[0],
+                        Country = astrNameCountry.Length > 1 ? astrNameCountry[1] : "" });
+                }
             }
 
-            return _dicIdMfg;
+            return _listMfg;
         }
     }
 }

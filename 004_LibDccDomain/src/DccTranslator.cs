@@ -75,9 +75,10 @@ namespace LibDccDomain
         }
 
         /// <summary>
-        /// Translate a human id to CV value dependant on a option byte CV
+        /// Translate a human id to CV value dependant on a option byte CV. IDs up to
+        /// iLastShortAddress (99 or 127, as set by the user) are short addresses.
         /// </summary>
-        public List<DccAction> TranslateLocomotiveID(int iID, int iValueCv29)
+        public List<DccAction> TranslateLocomotiveID(int iID, int iValueCv29, int iLastShortAddress)
         {
             List<DccAction> result = new List<DccAction>();
 
@@ -87,7 +88,7 @@ namespace LibDccDomain
             // Starting from the whole CV29 value keeps every bit other than bit 5 unchanged.
             BitArray bitArrayOptionByte = new BitArray(BitConverter.GetBytes(iValueCv29));
 
-            if (iID < 100)
+            if (iID <= iLastShortAddress)
             {
                 //default mode
                 bitArrayOptionByte[5] = false;

@@ -17,6 +17,7 @@ namespace LibDccDomain
         LocoFile LoadLocoFile(string locoFilePath);
         void SaveLocoFile(LocoFile locoFile);
         void RemoveLocoFile(LocoFile locoFile);
+        void UpdateLocoFileStatus(LocoFile locoFile, LocoStatus status);
         bool LocoFileAlreadyExistInMainFolder(LocoFile locoFile);
     }
 }

@@ -22,6 +22,8 @@ namespace LibDccDomain
 
         private int _iHighVersionID;
 
+        private string _strFilePath;
+
         // --------------------------------------------------------------
         // PARSER ATTRIBUTES
         // --------------------------------------------------------------
@@ -128,6 +130,15 @@ namespace LibDccDomain
         {
             get { return _strFamily; }
             set { _strFamily = value; }
+        }
+
+        /// <summary>
+        /// Path of the file the definition was loaded from; null for a definition built in memory.
+        /// </summary>
+        public string FilePath
+        {
+            get { return _strFilePath; }
+            set { _strFilePath = value; }
         }
 
         public string FamilyWithModelsInfo

@@ -21,7 +21,7 @@ namespace LibDccDomain
         public JmriTranslator()
         {
             // Empty until LoadDictionaryFromFile or the setter replaces it; until then
-            // TranslateToFR returns every text unchanged.
+            // Translate returns every text unchanged.
             _dicJmriToFrench = new Dictionary<string, string>();
         }
 
@@ -63,7 +63,7 @@ namespace LibDccDomain
             _dicJmriToFrench = DALJmriTranslator.LoadDictionaryFromFile(strFilePath, out strDefLang);
         }
 
-        public string TranslateToFR(string text)
+        public string Translate(string text)
         {
             List<string> listKeys = new List<string>();
             int iKeyIndex, iMinLen, iLen;

@@ -38,6 +38,8 @@ namespace LibDccDomain
 
         private string _strDccDecoderModel;
 
+        private LocoStatus _eStatus;
+
         /// <summary>
         /// Two slots: [0] backs DccDecoderPrimaryIndex and [1] backs DccDecoderSecondaryIndex. Null
         /// means no index.
@@ -160,6 +162,30 @@ namespace LibDccDomain
         {
             get { return _strCreationDate; }
             set { _strCreationDate = value; }
+        }
+
+        public LocoStatus Status
+        {
+            get { return _eStatus; }
+            set { _eStatus = value; }
+        }
+
+        public string CalculatedStringIdFromCvList
+        {
+            get { return CalculateIdFromCV(); }
+        }
+
+        /// <summary>
+        /// The address computed from the CVs, or -1 when they give none.
+        /// </summary>
+        public int CalculatedIdFromCvList
+        {
+            get
+            {
+                int iDecoderID;
+                new DccTranslator().InvertLocomotiveID(_listDccActions, out iDecoderID);
+                return iDecoderID;
+            }
         }
 
         // --------------------------------------------------------------

@@ -127,5 +127,42 @@ namespace LibDccDomain
                 iSI = null;
             }
         }
+
+        /// <summary>
+        /// True when the full address holds a PI, e.g. "257.3"; "29" gives false.
+        /// </summary>
+        public static bool IsIndexedVariableCV(string strCvAddressFull)
+        {
+            int iCV;
+            int? iPI, iSI;
+            ExtractCvPiSiFromAddressFull(strCvAddressFull, out iCV, out iPI, out iSI);
+            return iPI.HasValue;
+        }
+
+        /// <summary>
+        /// Running steps of a mode: 14, 28, and 126 for 128 steps, whose first two codes are stop
+        /// and emergency stop.
+        /// </summary>
+        private static int GetMaxSpeedStep(SpeedSteps speedSteps)
+        {
+            return speedSteps == SpeedSteps.Steps128 ? 126 : (int)speedSteps;
+        }
+
+        /// <summary>
+        /// Speed percentage to the nearest step of the mode, e.g. 50 % gives 14 in 28 steps and 63
+        /// in 128 steps.
+        /// </summary>
+        public static int CalculateSpeedStep(double dblSpeedPercentage, SpeedSteps speedSteps)
+        {
+            return (int)System.Math.Round(dblSpeedPercentage * GetMaxSpeedStep(speedSteps) / 100.0);
+        }
+
+        /// <summary>
+        /// Inverse of CalculateSpeedStep: the percentage a step of the mode stands for.
+        /// </summary>
+        public static double CalculateSpeedPercentage(int iSpeedStep, SpeedSteps speedSteps)
+        {
+            return iSpeedStep * 100.0 / GetMaxSpeedStep(speedSteps);
+        }
     }
 }

@@ -5,6 +5,17 @@ namespace ElviMex.Utils
 		LOG_COMMAND,
 		LOG_WARNING,
 		LOG_ERROR,
-		LOG_INFO
+		LOG_INFO,
+		// DccCenter's log (DeviceLogListView colours Success, Warning, Error, OperationSucces; the others show plain)
+		Default,
+		Normal,
+		Information,
+		Success,
+		OperationSucces,
+		Good,
+		Alert,
+		Warning,
+		Error,
+		Fatal
 	}
 }

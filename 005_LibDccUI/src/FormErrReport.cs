@@ -3,7 +3,6 @@ using System.Collections.Generic;
 using System.Drawing;
 using System.Windows.Forms;
 using ElviMex.MyControls;
-using ElviMex.UI;
 using ElviMex.Utils;
 using LibDccUI.Properties;
 
@@ -136,7 +135,7 @@ namespace LibDccUI
 			{
 				// With the default name this writes "Rapport Erreurs.txt" on the current user's
 				// desktop.
-				TreeViewTextFileExporter txtExporter = new TreeViewTextFileExporter(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + "\\" + _errReportExportedFileName + ".txt");
+				TreeViewTextFileExporter txtExporter = new TreeViewTextFileExporter(Environment.GetFolderPath(Environment.SpecialFolder.Desktop) + System.IO.Path.DirectorySeparatorChar + _errReportExportedFileName + ".txt");
 
 				txtExporter.ExportTreeView(treeViewError);
 			}

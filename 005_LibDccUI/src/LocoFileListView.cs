@@ -152,7 +152,7 @@ namespace LibDccUI
         private int AddNewLargeIconImageAndGetIndex(LocoFile locoFile)
         {
             // Récupère le chemin complet du fichier image
-            string strImagePath = _strLocoFileImgFolderPath + "\\" + locoFile.ImageFileName;
+            string strImagePath = _strLocoFileImgFolderPath + Path.DirectorySeparatorChar + locoFile.ImageFileName;
             // Si le fichier n'existe pas
             if (!File.Exists(strImagePath)) 
             {

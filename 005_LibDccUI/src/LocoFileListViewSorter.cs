@@ -26,8 +26,8 @@ namespace LibDccUI
 
 			int	iCompareResult;
 			ListViewItem lvi2 = (ListViewItem)o2;
-			string sv1 = lvi2.SubItems[ByColumn].Text;
-			string sv2 = ((ListViewItem)o1).SubItems[ByColumn].Text;
+			string sv1 = ((ListViewItem)o1).SubItems[ByColumn].Text;
+			string sv2 = lvi2.SubItems[ByColumn].Text;
 			// The first column is compared as integers. Text that does not parse counts as 0, so
 			// such rows sort together with a real 0.
 			if (ByColumn == 0)

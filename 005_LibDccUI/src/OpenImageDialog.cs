@@ -85,7 +85,7 @@ namespace LibDccUI
             }
             catch (Exception ex)
             {
-                DispErrorMessage(Properties.Resources.errOpenImageDlgLoadingImgImpossible);
+                DispErrorMessage(String.Format(Properties.Resources.errOpenImageDlgLoadingImgImpossible, ex.Message));
                 img = Properties.Resources.imgFailLoading;
                 imgName = null;
             }
@@ -117,7 +117,7 @@ namespace LibDccUI
 
             if (!Directory.Exists(_strImageFolder))
             {
-                DispErrorMessage(Properties.Resources.errOpenImageDlgFolderNotFound);
+                DispErrorMessage(String.Format(Properties.Resources.errOpenImageDlgFolderNotFound, _strImageFolder));
                 return;
             }
 
@@ -157,14 +157,14 @@ namespace LibDccUI
                 // Every import is rescaled to 200 pixels high, so smaller images are enlarged.
                 Image resizedImg = ResizeImage(bmp, IMG_HEIGHT_IMPORT_RESIZE);
 
-                String strTargetFilePath = _strImageFolder + "\\" + Path.GetFileName(strFile);
+                String strTargetFilePath = _strImageFolder + Path.DirectorySeparatorChar + Path.GetFileName(strFile);
                 Int32 nFileIndex = 2; //Si une image existe déjà sous le nom de l'imge que l'on veut ajouter, incrémenter le nom du nouveau fichier
                 while (File.Exists(strTargetFilePath))
                 {
                     // A taken name gets a three-digit suffix built from the source name, never
                     // from the previous candidate: with "cat.png" present the import is saved as
                     // "cat_002.png", then "cat_003.png" if that exists too.
-                    strTargetFilePath = _strImageFolder + "\\" + Path.GetFileNameWithoutExtension(strFile) + String.Format("_{0:000}", nFileIndex) + Path.GetExtension(strFile);
+                    strTargetFilePath = _strImageFolder + Path.DirectorySeparatorChar + Path.GetFileNameWithoutExtension(strFile) + String.Format("_{0:000}", nFileIndex) + Path.GetExtension(strFile);
                     ++nFileIndex;
                 }
                 resizedImg.Save(strTargetFilePath);

@@ -97,9 +97,9 @@ namespace LibDccUI
             }
 
             _strSelectedImgFileName = imgPath;
-            // Relative names are joined to the folder with a backslash; an empty folder yields a
-            // path rooted at the drive.
-            string strImgFullPath = _strLocoFileImageFolder + @"\" + _strSelectedImgFileName;
+            // Relative names are joined to the folder with the directory separator; an empty folder
+            // yields a rooted path.
+            string strImgFullPath = _strLocoFileImageFolder + Path.DirectorySeparatorChar + _strSelectedImgFileName;
 
             // Charger l'image
             if (System.IO.File.Exists(strImgFullPath))

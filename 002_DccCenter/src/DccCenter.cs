@@ -9,10 +9,8 @@ using System.Xml.Linq;
 using System.IO; // Path
 using System.Windows.Media;
 using LibWpfWin = LibWPF.Windows;
-using ElviMex.Utils.Windows;
 using LibDccDomain;
 using ElviMex.Utils;
-using DccCenter.Windows;
 using DccCenter.Tools;
 using DccCenter.UI.Converters;
 using BrireNex.Sprog;
@@ -546,7 +544,7 @@ namespace DccCenter
                 LogAddMsg(App.Tr("sprogLogDownloadDone"), LogMsgType.Information);
 
             // close communication
-            long lRet = _sprogDevice.CloseSprog();
+            long lRet = _sprogDevice.Close();
             if (lRet != 0)
                 LogAddMsg(_sprogDevice.GetErrMsgFor(lRet), LogMsgType.Error);
 
@@ -587,7 +585,7 @@ namespace DccCenter
                 LogAddMsg(App.Tr("sprogLogUploadDone"), LogMsgType.Information);
 
             // close communication
-            lRet = _sprogDevice.CloseSprog();
+            lRet = _sprogDevice.Close();
             if (lRet != 0)
                 LogAddMsg(_sprogDevice.GetErrMsgFor(lRet), LogMsgType.Error);
 
@@ -623,15 +621,15 @@ namespace DccCenter
 
             //-- initialize sprog sap
             _uiLogDisplay.AddLogMessage(App.Tr("sprogLogInit"), LogMsgType.Default);
-            // InitSprog runs on the caller's thread. On failure the device is closed right away,
+            // Init runs on the caller's thread. On failure the device is closed right away,
             // and the result of that close is not checked.
-            long lRet = _sprogDevice.InitSprog();
+            long lRet = _sprogDevice.Init();
             if (lRet != 0)
             {
                 _uiLogDisplay.AddLogMessage(LOG_TAB + _sprogDevice.GetErrMsgFor(lRet), LogMsgType.Error);
                 _uiLogDisplay.AddLogMessage(App.Tr("sprogLogInitError"), LogMsgType.Error);
 
-                lRet = _sprogDevice.CloseSprog();
+                lRet = _sprogDevice.Close();
                 return false;
             }
 
@@ -639,7 +637,7 @@ namespace DccCenter
             _uiLogDisplay.AddLogMessage(App.Tr("sprogLogStartDownload"), LogMsgType.Information);
 
             // A new Thread is foreground by default, so the process stays alive until the loop and
-            // CloseSprog finish.
+            // Close finish.
             Thread threadDownload = new Thread(DownloadToTrainThread);
             threadDownload.Name = "SprogDownloader Download Process";
             threadDownload.Start(listDccActions);
@@ -673,13 +671,13 @@ namespace DccCenter
 
             //-- initialize sprog sap
             _uiLogDisplay.AddLogMessage(App.Tr("sprogLogInit"), LogMsgType.Default);
-            long lRet = _sprogDevice.InitSprog();
+            long lRet = _sprogDevice.Init();
             if (lRet != 0)
             {
                 _uiLogDisplay.AddLogMessage(LOG_TAB + _sprogDevice.GetErrMsgFor(lRet), LogMsgType.Error);
                 _uiLogDisplay.AddLogMessage(App.Tr("sprogLogInitError"), LogMsgType.Error);
 
-                lRet = _sprogDevice.CloseSprog();
+                lRet = _sprogDevice.Close();
                 return false;
             }
 

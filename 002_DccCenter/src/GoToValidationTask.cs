@@ -35,7 +35,7 @@ namespace DccCenter
             {
                 // An out-of-range target reports failure and leaves the next step number
                 // untouched.
-                return new PerformTaskReturn(false, string.Format(DccCenter.Properties.Resources.sprogLogSequenceGoToNotValid, ParamValidationTaskNumberToGo));
+                return new PerformTaskReturn(false, string.Format(App.Tr("sprogLogSequenceGoToNotValid"), ParamValidationTaskNumberToGo));
 			}
 		}
 

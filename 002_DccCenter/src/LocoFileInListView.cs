@@ -5,7 +5,6 @@ using System.Runtime.CompilerServices;
 using System.Windows.Media;
 using System.Windows.Media.Imaging;
 
-using ElviMex;
 using LibDccDomain;
 
 namespace DccCenter

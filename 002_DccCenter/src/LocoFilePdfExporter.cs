@@ -46,9 +46,20 @@ namespace DccCenter
     /// </summary>
     public LocoFilePdfExporter(System.Drawing.Image logoTitle, string imageFolderPath, int iColumnNumber)
     {
-      _imgLogoMainTitle = (XImage)logoTitle;
+      _imgLogoMainTitle = ToXImage(logoTitle);
       _strImageFolderPath = imageFolderPath;
       _iNumColumnCvList = iColumnNumber;
+    }
+
+    /// <summary>
+    /// PDFsharp (Core build) reads images from a stream: the image goes in as PNG.
+    /// </summary>
+    private static XImage ToXImage(System.Drawing.Image img)
+    {
+      MemoryStream stream = new MemoryStream();
+      img.Save(stream, System.Drawing.Imaging.ImageFormat.Png);
+      stream.Position = 0;
+      return XImage.FromStream(stream);
     }
 
     /// <summary>
@@ -86,8 +97,8 @@ namespace DccCenter
     private void BuildCvColumn(List<DccAction> dccActionListOrdered, ref int iDccActionCounter,
       PdfSharp.Drawing.XPoint pt, PdfSharp.Drawing.XSize size, PdfSharp.Drawing.XGraphics gfx)
     {
-      XFont fontCv_Cell = new XFont("Arial", 12, PdfSharp.Drawing.XFontStyle.Bold);
-      XFont font_Label = new XFont("Arial", 12, PdfSharp.Drawing.XFontStyle.Regular);
+      XFont fontCv_Cell = new XFont("Arial", 12, PdfSharp.Drawing.XFontStyleEx.Bold);
+      XFont font_Label = new XFont("Arial", 12, PdfSharp.Drawing.XFontStyleEx.Regular);
       // Example: a 200-wide column gives 140 for the address and 60 for the value. The value
       // background is inset by 1.5 on each side so the gray cell border stays visible.
       float widthTitlePart = (float)size.Width * WIDTH_CV_TITLE_CELL_PER / 100f;
@@ -97,23 +108,23 @@ namespace DccCenter
         yCounter += HEIGHT_CV_CELL)
       {
         // draw background rectangle
-        gfx.DrawRectangle(new PdfSharp.Drawing.XPen(System.Drawing.Color.Gray, 1), 
+        gfx.DrawRectangle(new PdfSharp.Drawing.XPen(PdfSharp.Drawing.XColors.Gray, 1), 
           new PdfSharp.Drawing.XRect(pt.X, yCounter, size.Width, HEIGHT_CV_CELL));
 
         // draw cv title
         gfx.DrawString(dccActionListOrdered[iDccActionCounter].CvAddressFull, fontCv_Cell, 
           PdfSharp.Drawing.XBrushes.Black, 
-          new System.Drawing.RectangleF((float)pt.X, (float)yCounter, widthTitlePart, HEIGHT_CV_CELL),
+          new XRect((float)pt.X, (float)yCounter, widthTitlePart, HEIGHT_CV_CELL),
           XStringFormats.Center);
 
         // draw cv value
-        gfx.DrawRectangle(System.Drawing.Brushes.WhiteSmoke,
-          new System.Drawing.RectangleF(
+        gfx.DrawRectangle(PdfSharp.Drawing.XBrushes.WhiteSmoke,
+          new XRect(
             (float)pt.X + 1.5f + widthTitlePart, (float)yCounter + 1.5f,
             widthValuePart - 3, HEIGHT_CV_CELL - 3));
         gfx.DrawString(dccActionListOrdered[iDccActionCounter].CvValue.ToString(), font_Label, 
           PdfSharp.Drawing.XBrushes.Black,
-          new System.Drawing.RectangleF(
+          new XRect(
             (float)pt.X + widthTitlePart, (float)yCounter,
             widthValuePart, HEIGHT_CV_CELL), XStringFormats.Center);
         iDccActionCounter++;
@@ -202,8 +213,7 @@ namespace DccCenter
       int cenX = (int)(locationImage.X + (WIDTH_IMG - newWidth) / 2);
       int cenY = (int)(locationImage.Y + (HEIGHT_IMG - newHeight) / 2);
       System.Drawing.Bitmap bmp = new System.Drawing.Bitmap(newWidth, newHeight);
-      gfx.Graphics.InterpolationMode = System.Drawing.Drawing2D.InterpolationMode.HighQualityBicubic;
-      gfx.DrawImage(img, new System.Drawing.Rectangle(cenX, cenY, newWidth, newHeight));
+      gfx.DrawImage(ToXImage(img), new XRect(cenX, cenY, newWidth, newHeight));
     }
 
     public void ExportLocoFile(LocoFile locoFile, string folderPath)
@@ -212,10 +222,10 @@ namespace DccCenter
       PdfPage page = AddAndFormatPage(doc);
       PdfSharp.Drawing.XGraphics gfx = PdfSharp.Drawing.XGraphics.FromPdfPage(page);
       PdfSharp.Drawing.Layout.XTextFormatter tf = new PdfSharp.Drawing.Layout.XTextFormatter(gfx);
-      XFont font_Main_Title = new XFont("Verdana", 30, PdfSharp.Drawing.XFontStyle.Bold);
-      XFont font_xxlarge_Title = new XFont("Verdana", 15, PdfSharp.Drawing.XFontStyle.Bold);
-      XFont font_Loco_Desc = new XFont("Trebuchet MS", 12, PdfSharp.Drawing.XFontStyle.Regular);
-      XFont font_Label= new XFont("Trebuchet MS", 12, PdfSharp.Drawing.XFontStyle.Bold);
+      XFont font_Main_Title = new XFont("Verdana", 30, PdfSharp.Drawing.XFontStyleEx.Bold);
+      XFont font_xxlarge_Title = new XFont("Verdana", 15, PdfSharp.Drawing.XFontStyleEx.Bold);
+      XFont font_Loco_Desc = new XFont("Trebuchet MS", 12, PdfSharp.Drawing.XFontStyleEx.Regular);
+      XFont font_Label= new XFont("Trebuchet MS", 12, PdfSharp.Drawing.XFontStyleEx.Bold);
       XPen borderPen = new XPen(PdfSharp.Drawing.XColors.Black, 2);
 
       // Pdf title block
@@ -242,36 +252,36 @@ namespace DccCenter
 
       // loco Description 
       gfx.DrawString(App.Tr("locoFileExportDescription"), font_xxlarge_Title,
-          PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 120));
+          PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 120));
 
       // Labels are drawn from their baseline, one row every 16 points starting at 140. The values
       // below use the same rows, placed at X_TAB_DESC_LOCO.
-      gfx.DrawString(App.Tr("maker")  + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 140));
-      gfx.DrawString(App.Tr("type") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 156));
-      gfx.DrawString(App.Tr("epoch") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 172));
+      gfx.DrawString(App.Tr("maker")  + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 140));
+      gfx.DrawString(App.Tr("type") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 156));
+      gfx.DrawString(App.Tr("epoch") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 172));
       gfx.DrawString(App.Tr("panelLocoFileEditorMaxSpeed") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, 
-        new System.Drawing.PointF(0, 188));
-      gfx.DrawString(App.Tr("owner") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 204));
-      gfx.DrawString(App.Tr("fileAuthor") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 220));
+        new XPoint(0, 188));
+      gfx.DrawString(App.Tr("owner") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 204));
+      gfx.DrawString(App.Tr("fileAuthor") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 220));
       gfx.DrawString(App.Tr("locoFileExportCreationDate") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black,
-        new System.Drawing.PointF(0, 236));
-      gfx.DrawString(App.Tr("comment") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 252));
+        new XPoint(0, 236));
+      gfx.DrawString(App.Tr("comment") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 252));
 
       // loco Description value
       gfx.DrawString(locoFile.LocomotiveManufacturer, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 140));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 140));
       gfx.DrawString(locoFile.LocomotiveType, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 156));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 156));
       gfx.DrawString(locoFile.LocomotiveTime, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 172));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 172));
       gfx.DrawString(locoFile.LocomotiveMaxSpeed, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 188));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 188));
       gfx.DrawString(locoFile.LocomotiveOwner, font_Loco_Desc,
-       PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 204));
+       PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 204));
       gfx.DrawString(locoFile.Author, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 220));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 220));
       gfx.DrawString(locoFile.CreationDate, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 236));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 236));
 
       // loco comment (in dedicated rectangle because of potential of endless text
       XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, page.Width - X_TAB_DESC_LOCO - 200, 80);
@@ -289,20 +299,20 @@ namespace DccCenter
 
       // Decoder description
       gfx.DrawString(App.Tr("locoFileExportTitleDecoder"), font_xxlarge_Title,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 300));
-      gfx.DrawString(App.Tr("manufacturer") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 320));
-      gfx.DrawString(App.Tr("ref") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(0, 336));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 300));
+      gfx.DrawString(App.Tr("manufacturer") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 320));
+      gfx.DrawString(App.Tr("ref") + " :", font_Label, PdfSharp.Drawing.XBrushes.Black, new XPoint(0, 336));
       // The decoder address label and its value go in the image column at page.Width - WIDTH_IMG,
       // with the value offset by X_TAB_DESC_LOCO.
       gfx.DrawString(App.Tr("locoFileExportDecoderAddress") + " :", font_Label, 
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF((float)(page.Width - WIDTH_IMG), 320));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint((float)(page.Width - WIDTH_IMG), 320));
       
       gfx.DrawString(locoFile.DccDecoderManufacturer, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 320));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 320));
       gfx.DrawString(locoFile.DccDecoderFamilyName, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(X_TAB_DESC_LOCO, 336));
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 336));
       gfx.DrawString(locoFile.CalculatedStringIdFromCvList, font_Loco_Desc,
-        PdfSharp.Drawing.XBrushes.Black, new System.Drawing.PointF(
+        PdfSharp.Drawing.XBrushes.Black, new XPoint(
           (float)(page.Width - WIDTH_IMG + X_TAB_DESC_LOCO), 320));
 
       // Cvs decoder list

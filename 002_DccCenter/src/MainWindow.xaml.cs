@@ -17,16 +17,6 @@ using DccCenter.Domain;
 namespace DccCenter
 {
     /// <summary>
-    /// Indicates the status of the JMRI Dcc Decoders loding
-    /// </summary>
-    public enum DecodersLoadingStatus
-    { 
-        None, //Nothing is loaded yet
-        UsedDecodersDone, //Decoders stored in the registry done
-        AllDecodersDone, //All decoders loaded from JMRI files done
-    }
-
-    /// <summary>
     /// Interaction logic for MainWindow.xaml
     /// </summary>
     public partial class MainWindow : Window, IMainWindow, IMainUI

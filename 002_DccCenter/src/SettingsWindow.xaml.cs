@@ -1,8 +1,6 @@
 using DccCenter.UI.Controls;
-using DccHelper;
 using ElviMex.Utils;
 using LibDccDomain;
-using LibWPF.Resources;
 using Microsoft.Win32;
 using BrireNex.Sprog;
 using System;
@@ -408,13 +406,13 @@ namespace DccCenter
         }
         private void BtnDccInterfaceTest_Click(object sender, RoutedEventArgs e)
         {
-            // The test runs on the UI thread, so the wait cursor stays until InitSprog returns and
+            // The test runs on the UI thread, so the wait cursor stays until Init returns and
             // the port is closed.
             this.Cursor = Cursors.Wait;
             listBxSprogTest.Items.Clear();
 
             SprogDevice device = new SprogDevice() { PortName = cbBxSprogSerialPort.SelectedItem.ToString() };
-            long status = device.InitSprog();
+            long status = device.Init();
             if (status != 0)
             {
                 AddDccInteraceLogMessage(App.Tr("settingsWindowSprogDeviceFailed"), Brushes.Red);
@@ -442,7 +440,7 @@ namespace DccCenter
             listBxSprogTest.Items.Clear();
 
             SprogDevice device = new SprogDevice() { PortName = cbBxSprogSerialPort.SelectedItem.ToString() };
-            long status = device.InitSprog();
+            long status = device.Init();
             if (status != 0)
             {
                 // Device is not found
@@ -508,14 +506,14 @@ namespace DccCenter
         private void CbBxLocoFileExportFormat_SelectionChanged(object sender, SelectionChangedEventArgs e)
         {
             // The format items are plain enum names, so the PDF column box is enabled only while
-            // "PDF" is selected.
+            // "Pdf" is selected.
             string currExportFormat = e.AddedItems[0] as string;
             if (string.IsNullOrEmpty(currExportFormat))
             {
                 return;
             }
 
-            if (currExportFormat == ExporterFormat.PDF.ToString())
+            if (currExportFormat == ExporterFormat.Pdf.ToString())
             {
                 numBxPdfNumColumn.IsEnabled = true;
             }

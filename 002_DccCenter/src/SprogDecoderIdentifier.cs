@@ -42,7 +42,7 @@ namespace DccCenter
           {
             // Each non-zero status is raised as an exception by ThrowException, caught below and
             // logged as Fatal.
-            lStatus = sprogDevice.InitSprog();
+            lStatus = sprogDevice.Init();
             if (lStatus != 0)
               sprogDevice.ThrowException(lStatus);
 
@@ -104,7 +104,7 @@ namespace DccCenter
           }
           finally
           {
-            // Runs in every case, including when InitSprog failed.
+            // Runs in every case, including when Init failed.
             sprogDevice.Close();
           }
        }

@@ -6,7 +6,6 @@ using System.Net;
 using System.Net.Sockets;
 using System.Text;
 
-using ElviMex;
 using ElviMex.Utils;
 using System.Windows;
 

@@ -96,9 +96,9 @@ namespace DccCenter
     /// </summary>
     public enum DecodersLoadingStatus
     {
-        None,
-        UsedDecodersDone,
-        AllDecodersDone
+        None, //Nothing is loaded yet
+        UsedDecodersDone, //Decoders stored in the registry done
+        AllDecodersDone //All decoders loaded from JMRI files done
     }
 
     /// <summary>
@@ -135,6 +135,30 @@ namespace DccCenter
 
 
 
+
+    /// <summary>
+    /// Code d'une commande du client distant (nom de l'élément XML de la commande, lu par SmartCommand.ParseXML)
+    /// </summary>
+    public enum SmartCommandCode
+    {
+        TestBenchAddress,
+        TestBenchSpeed,
+        TestBenchSpeedSteps,
+        SprogProgOnMainToggleTrackPower,
+        LocoSelect,
+        LocoChange,
+        LocoDelete,
+        SPROG_GET_INFO,
+        SPROG_READ_CV,
+        SPROG_PROG_CV,
+        SPROG_WRITE_CV,
+        SPROG_OP_MODE_ON_TRACK,
+        SERVICE_GET_LOCO_FILE_LIST,
+        SERVICE_GET_LOCO_FILE,
+        SERVICE_GET_LOCO_FILE_IMAGE,
+        SERVICE_WRITE_LOCO_FILE,
+        SERVICE_WRITE_LOCO_FILE_IMAGE
+    }
 
     /// <summary>
     /// Etat d'une tache valide

@@ -7,7 +7,6 @@ using System.Windows.Media.Imaging;
 
 using LibDccDomain;
 using ElviMex;
-using LibUtilsWindows;
 using System.Xml.Serialization;
 
 namespace DccCenter

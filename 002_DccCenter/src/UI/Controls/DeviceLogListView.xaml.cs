@@ -103,7 +103,7 @@ namespace DccCenter.UI.Controls {
             FontWeight fontWeight;
 
             switch (eType) {
-                case LogMsgType.Succes: // noir gras
+                case LogMsgType.Success: // noir gras
                     color = Colors.Black;
                     fontWeight = FontWeights.Bold;
                     break;

@@ -4,7 +4,6 @@ using System.Windows;
 using System.Windows.Automation;
 using System.Windows.Controls;
 using System.Windows.Documents;
-using LibUtilsWindows;
 using LibDccDomain;
 using DccCenter.UI.Controls;
 using LibWPF.Controls;

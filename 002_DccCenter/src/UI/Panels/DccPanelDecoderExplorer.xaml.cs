@@ -7,12 +7,8 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Input;
 using DccCenter.UI.Controls;
-using ElviMex.Hardware;
-using ElviMex.UI;
-using ElviMex.UI.Enum;
 using ElviMex.Utils;
 using LibDccDomain;
-using LibUtilsWindows;
 
 
 namespace DccCenter.UI.Panels

@@ -4,7 +4,6 @@ using System.Linq;
 using System.Windows;
 using System.Windows.Controls;
 using DccCenter.UI.Controls;
-using ElviMex.UI;
 using LibDccDomain;
 
 
@@ -257,7 +256,7 @@ namespace DccCenter.UI.Panels
         #region UI Events
         private void BtnHelpMouseOver_Click(object sender, RoutedEventArgs e)
         {
-            _uiMainWindow.DisplayPopupMessage(ElviMex.UI.Enum.PopupMessageType.Info, App.Tr("panelMapFuncOverWithMouseHelpMessage"));
+            _uiMainWindow.DisplayPopupMessage(PopupMessageType.Info, App.Tr("panelMapFuncOverWithMouseHelpMessage"));
         }
         private void LblHeaders_MouseEnter(object sender, System.Windows.Input.MouseEventArgs e)
         {

@@ -9,7 +9,6 @@ using System.Windows.Controls.Primitives;
 using System.Windows.Input;
 using System.Windows.Media.Animation;
 using LibDccDomain;
-using LibUtilsWindows;
 
 namespace DccCenter.UI.Panels
 {

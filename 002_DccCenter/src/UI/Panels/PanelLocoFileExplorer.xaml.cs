@@ -216,7 +216,7 @@ namespace DccCenter.UI.Panels
             // Initialize _locoFileMgr
             _locoFileMgr = new DALJmriLocoFile(_regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath));
             // MainForm decoders
-            if (_uiMainForm.DccDecodersLoaded == LoadingStates.Started)
+            if (_uiMainForm.DccDecodersLoaded == DecodersLoadingStatus.None)
             {
                 _uiMainForm.DccDecodersLoadingDone += MainForm_DccDecoderLoadingDone;
                 btnLoadDccFile.IsEnabled = false;
@@ -576,7 +576,7 @@ namespace DccCenter.UI.Panels
             // Query Cvs from sprog
             try
             {
-                long retCode = sprog.InitSprog();
+                long retCode = sprog.Init();
                 if (retCode != 0)
                     sprog.ThrowException(retCode);
                 // Need cv29 to know wich cv has to be queried for requested locomotive number

@@ -15,12 +15,9 @@ using Microsoft.Win32;
 using ElviMex.Utils;
 using LibDccDomain;
 using LibWPF.Controls;
-using LibDccDomain.DomainException;
 using BrireNex.Sprog;
 
-using DccCenter.Controller;
 using DccCenter.Domain;
-using DccCenter.Data;
 using DccCenter.Tools;
 using DccCenter.UI.Controls.PanelsControls;
 
@@ -59,6 +56,7 @@ namespace DccCenter.UI.Panels
 
 			this.InitializeComponent();
 			this.DataContext = this;
+			this._lblOutputCurrent = this.outputCurrentDisplay;
 
 			ValidationTasks = new ObservableCollection<ValidTask>();
 
@@ -334,7 +332,7 @@ namespace DccCenter.UI.Panels
 			// Display the start message
 			this.DisplayDccInterfaceMessage(
 				App.Tr("sprogLogSequenceStart"),
-				LogMsgType.Info);
+				LogMsgType.Information);
 
 			// Start the thread executing the validation tasks sequence
 			this.SequenceNextTaskNumber = startTaskIndex - 1;

@@ -50,6 +50,7 @@ namespace DccCenter.UI.Panels
 
             // component initialization
             InitializeComponent();
+            _lblOutputCurrent = lblOutputCurrentValue;
 
             // set the form data context
             this.DataContext = this;

@@ -13,10 +13,10 @@ namespace JmriDecoderBuilder {
 
 		#region Conversion Methods - Used to Convert between circuiarry variable fields to Labels in the UI to Display
 		string GetFirstBitUsed (BitArray bits) {
+			// Utils already turns the mask index into the CV's bit number (mask "XXXXXXXV" gives 0);
+			// -1 (no bit) shows an empty cell.
 			int iBit = Utils.GetFirstBitUsedIndex (bits);
-			// Bit index is reversed for display: index 0 shows "7", index 7 shows "0"; -1 (no bit)
-			// shows an empty cell.
-			return (iBit == -1) ? "" : (7 - iBit).ToString();
+			return (iBit == -1) ? "" : iBit.ToString();
 		}
 
 		string ExtractDecoderOutput (int output) {

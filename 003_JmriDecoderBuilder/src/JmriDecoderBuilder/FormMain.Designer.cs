@@ -739,7 +739,8 @@ namespace JmriDecoderBuilder
             this.Margin = new System.Windows.Forms.Padding(3, 4, 3, 4);
             this.MinimumSize = new System.Drawing.Size(950, 481);
             this.Name = "FormMain";
-            this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
+            // FormMain_Load places the window itself; Mono would center it again after Load.
+            this.StartPosition = System.Windows.Forms.FormStartPosition.Manual;
             this.Text = "Créateur de fichier décodeur - V1.06 - by Paul Martin";
             this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.FormMain_FormClosed);
             this.Load += new System.EventHandler(this.FormMain_Load);

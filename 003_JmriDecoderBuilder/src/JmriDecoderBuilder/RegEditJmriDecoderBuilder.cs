@@ -22,9 +22,10 @@ namespace JmriDecoderBuilder
         public RegEditJmriDecoderBuilder()
             : base(Application.ProductName)
         {
-            // Defaults used when nothing is stored yet.
-            AddRegData(RegKey.WindowsWidth, 10);
-            AddRegData(RegKey.WindowsHeight, 10);
+            // Defaults used when nothing is stored yet. The size is the form's minimum size, which
+            // Windows would clamp a smaller size to; Mono does not clamp it without a window manager.
+            AddRegData(RegKey.WindowsWidth, 950);
+            AddRegData(RegKey.WindowsHeight, 481);
             AddRegData(RegKey.WindowsX, 100);
             AddRegData(RegKey.WindowsY, 100);
             // Default XML path is built from the current directory at construction time, so it

@@ -20,11 +20,11 @@ namespace DccCenter {
       btnOnlyOK.Visibility = (buttonsConfig == DialogBoxButtons.Ok)
         ? Visibility.Visible : Visibility.Hidden;
       if (buttonsConfig == DialogBoxButtons.OkCancel) {
-        txtBlkButtonOkOrYes.Text = App.Tr("");
+        txtBlkButtonOkOrYes.Text = App.Tr("btnOk");
         txtBlkButtonCancelOrNo.Text = App.Tr("btnCancel");
       } else if (buttonsConfig == DialogBoxButtons.YesNo) {
         txtBlkButtonOkOrYes.Text = App.Tr("btnYes");
-        txtBlkButtonCancelOrNo.Text = App.Tr("");
+        txtBlkButtonCancelOrNo.Text = App.Tr("btnNo");
       }
     }
     private void InitImageAndBackground(DialogBoxIcon icon) {

@@ -944,10 +944,11 @@ namespace DccCenter
             {
                 //Start the server (async mode waiting in the code, the server starts automatically on the port value chosen in the registry
                 Singleton<TcpSmartServer>.Instance.InitAndStartServer(_regAccess.GetKeyValue<int>(RegKey.TcpSmartServerPortUsed));
-                _tcpFileTransfertManager = new TcpFileTransferManager(
-                    _regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath),
-                    _regAccess.GetKeyValue<string>(RegKey.LocoFileImageFolderPath));
             }
+            //The file transfer manager also serves a server started later from the settings window
+            _tcpFileTransfertManager = new TcpFileTransferManager(
+                _regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath),
+                _regAccess.GetKeyValue<string>(RegKey.LocoFileImageFolderPath));
 
             //Updating UI
             this.SetUiModeLoadingDecoderList(false);
@@ -1100,6 +1101,7 @@ namespace DccCenter
                 case SmartCommandCode.SPROG_PROG_CV: //Programme one or more cvs
                 case SmartCommandCode.SPROG_WRITE_CV: //Write one or more cvs
                 case SmartCommandCode.SPROG_OP_MODE_ON_TRACK: //Write one or more cvs in opMode in the main track
+                case SmartCommandCode.SprogProgOnMainToggleTrackPower: //Switch the track power on or off
                     //Make sure we are in the good panel
                     if (!(_currPanel is UI.Panels.PanelSprogTestBench))
                     {
@@ -1109,7 +1111,8 @@ namespace DccCenter
                             BtnPanel_Click(btnSprogTestBench, null);
                         }));
                     }
-                    (_dicBtnDccPanel[btnSprogTestBench] as UI.Panels.PanelSprogTestBench).PerformTcpSmartCommandAndSendServerAnswer(cmdRcv);
+                    //The panel updates its controls : the command runs in the main thread (the answer is sent before returning)
+                    System.Windows.Application.Current.Dispatcher.Invoke(() => (_dicBtnDccPanel[btnSprogTestBench] as UI.Panels.PanelSprogTestBench).PerformTcpSmartCommandAndSendServerAnswer(cmdRcv));
                     break;                
 
                 //######### SERVICE ##########
@@ -1191,6 +1194,11 @@ namespace DccCenter
                 return;
             }
 
+            //The loco file folders may have changed : the tcp file transfer works in the saved ones
+            _tcpFileTransfertManager = new TcpFileTransferManager(
+                _regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath),
+                _regAccess.GetKeyValue<string>(RegKey.LocoFileImageFolderPath));
+
             //Get the new sprog configuration from the registry
             _regAccess.GetKeyValue(RegKey.SprogActivated, out _bIsSprogDeviceConnected);
             this.SetUiSprogPanel();            
@@ -1253,7 +1261,7 @@ namespace DccCenter
                 }
                 else
                 {
-                    DialogBox dlg = new DialogBox(App.Tr("dlgDccFileNameNotValidTitle"), App.Tr(""),
+                    DialogBox dlg = new DialogBox(App.Tr("dlgDccFileNameNotValidTitle"), App.Tr("dlgDccFileNameNotValidTxt"),
                     DialogBoxButtons.Ok, DialogBoxIcon.Warning);
                     dlg.ShowDialog();
                     return;
@@ -1267,7 +1275,7 @@ namespace DccCenter
                     {
                         //Displays a dialog asking for overwritting this file
                         DialogBox dlg = new DialogBox(App.Tr("dlgDccFileAlreadyExistTitle"),
-                        App.Tr(""),
+                        App.Tr("dlgDccFileAlreadyExistTxt"),
                         DialogBoxButtons.YesNo, DialogBoxIcon.Question);
                         if (dlg.ShowDialog() != true)
                         {

@@ -59,13 +59,16 @@ namespace DccCenter
       // Enum.TryParse is case-sensitive and also accepts numeric text.
       if(Enum.TryParse(commandName, out code))
       {
-        // Bool for speed steps, int for speed, string for loco and address commands, null for all
-        // others; bad text makes Convert throw FormatException.
-        if(code == SmartCommandCode.TestBenchSpeedSteps)
+        // Bool for speed steps and track power, int for speed, string for loco and address commands
+        // and the file name of the file services, null for all others; bad text makes Convert
+        // throw FormatException.
+        if(code == SmartCommandCode.TestBenchSpeedSteps || code == SmartCommandCode.SprogProgOnMainToggleTrackPower)
           paramValue = Convert.ToBoolean(commandValue);
         else if(code == SmartCommandCode.TestBenchSpeed)
           paramValue = Convert.ToInt32(commandValue);
-        else if(code == SmartCommandCode.LocoChange || code == SmartCommandCode.LocoDelete || code == SmartCommandCode.LocoSelect || code == SmartCommandCode.TestBenchAddress)
+        else if(code == SmartCommandCode.LocoChange || code == SmartCommandCode.LocoDelete || code == SmartCommandCode.LocoSelect || code == SmartCommandCode.TestBenchAddress
+          || code == SmartCommandCode.SERVICE_GET_LOCO_FILE || code == SmartCommandCode.SERVICE_GET_LOCO_FILE_IMAGE
+          || code == SmartCommandCode.SERVICE_WRITE_LOCO_FILE || code == SmartCommandCode.SERVICE_WRITE_LOCO_FILE_IMAGE)
           paramValue = Convert.ToString(commandValue);
         else
           paramValue = null;

@@ -63,6 +63,8 @@ namespace DccCenter
 
         TcpSmartServerPortUsed,
 
+        TcpSmartServerHostIP,
+
         // PANEL Eddit
         LastShortAddress,
         AllowDecreasingSpeedCurves,

@@ -114,7 +114,7 @@ namespace DccCenter.UI.Panels
 
             if(_uiMainForm.GetCurrentDccActionList().Count > 0) // s'il y a des CV d'action
             {
-                DialogBox dlg = new DialogBox(App.Tr("dlgDccFileEditorCrushExistingCvTitle"), App.Tr(""), DialogBoxButtons.YesNo, DialogBoxIcon.Warning);
+                DialogBox dlg = new DialogBox(App.Tr("dlgDccFileEditorCrushExistingCvTitle"), App.Tr("dlgDccFileEditorCrushExistingCvTxt"), DialogBoxButtons.YesNo, DialogBoxIcon.Warning);
                 if(dlg.ShowDialog() != true)
                 {
                     return;

@@ -470,7 +470,7 @@ namespace DccCenter.UI.Panels
         {
             // Ask for confirmation
             DialogBox box = new DialogBox(App.Tr("dlgQuestionDeleteDccFileTitle"),
-                App.Tr(""), DialogBoxButtons.YesNo, DialogBoxIcon.Question);
+                App.Tr("dlgQuestionDeleteDccFileTxt"), DialogBoxButtons.YesNo, DialogBoxIcon.Question);
             var dlgResult = box.ShowDialog();
             if (dlgResult == false)
                 return;
@@ -498,7 +498,7 @@ namespace DccCenter.UI.Panels
             }
             catch (Exception exp)
             {
-                DialogBox b = new DialogBox(App.Tr("errDeleteDccFileTitle"), App.Tr(""), exp);
+                DialogBox b = new DialogBox(App.Tr("errDeleteDccFileTitle"), App.Tr("errDeleteDccFileTxt"), exp);
                 b.ShowDialog();
             }
         }

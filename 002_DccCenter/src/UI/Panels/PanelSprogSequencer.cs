@@ -57,6 +57,7 @@ namespace DccCenter.UI.Panels
 			this.InitializeComponent();
 			this.DataContext = this;
 			this._lblOutputCurrent = this.outputCurrentDisplay;
+			this._numBxAddress = this.numBxDccAddress;
 
 			ValidationTasks = new ObservableCollection<ValidTask>();
 

@@ -51,6 +51,7 @@ namespace DccCenter.UI.Panels
             // component initialization
             InitializeComponent();
             _lblOutputCurrent = lblOutputCurrentValue;
+            _numBxAddress = numBxSprogAddress;
 
             // set the form data context
             this.DataContext = this;

@@ -8,6 +8,7 @@ using System.Windows.Media;
 using ElviMex.Utils;
 using BrireNex.Sprog;
 using LibDccDomain;
+using LibWPF.Controls;
 
 namespace DccCenter.UI.Panels
 {
@@ -15,7 +16,8 @@ namespace DccCenter.UI.Panels
     /// Base panel for the SPROG programmer (manual, test bench, sequencer): holds the device, opens
     /// and closes its port from the registry's port name, applies the address, reads the output
     /// current and answers the TCP commands. Derived classes set _lblOutputCurrent to show the
-    /// current; while it stays null the reading is not displayed.
+    /// current; while it stays null the reading is not displayed. They set _numBxAddress to show the
+    /// address that InitSprogDeviceAddress applies.
     /// </summary>
     public class PanelSprogUserControl : UserControl, IPanel, INotifyPropertyChanged
     {
@@ -30,6 +32,7 @@ namespace DccCenter.UI.Panels
         protected SprogDevice _sprog;
 
         protected TextBlock _lblOutputCurrent;  // must be define in derived class
+        protected NumTextBox _numBxAddress;     // address box of the derived class
 
         protected Thread _threadReadingOutput;
         /// <summary>
@@ -223,6 +226,10 @@ namespace DccCenter.UI.Panels
                     iAddress = iRegValue;
                 }
             }
+
+            // display
+            if (_numBxAddress != null)
+                _numBxAddress.Text = iAddress.ToString();
 
             return ApplySprogAddress(iAddress) == 0;
         }

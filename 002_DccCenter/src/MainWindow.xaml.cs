@@ -1194,11 +1194,6 @@ namespace DccCenter
                 return;
             }
 
-            //The loco file folders may have changed : the tcp file transfer works in the saved ones
-            _tcpFileTransfertManager = new TcpFileTransferManager(
-                _regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath),
-                _regAccess.GetKeyValue<string>(RegKey.LocoFileImageFolderPath));
-
             //Get the new sprog configuration from the registry
             _regAccess.GetKeyValue(RegKey.SprogActivated, out _bIsSprogDeviceConnected);
             this.SetUiSprogPanel();            

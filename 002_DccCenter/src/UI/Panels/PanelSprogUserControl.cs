@@ -231,7 +231,14 @@ namespace DccCenter.UI.Panels
             if (_numBxAddress != null)
                 _numBxAddress.Text = iAddress.ToString();
 
-            return ApplySprogAddress(iAddress) == 0;
+            // on position l'adress test bench with current loco address
+            _iLastAddressApplied = iAddress;
+            long lRet2 = _sprog.SetTestBenchAddress(iAddress);
+            if (lRet2 == 0)
+                DisplayDccInterfaceMessage(string.Format(App.Tr("sprogLogTestBenchSetTrainIdSuccess"), iAddress), LogMsgType.Success);
+            else
+                DisplayDccInterfaceError(App.Tr("sprogLogTestBenchSetAddressError"), _sprog.GetErrMsgFor(lRet2));
+            return lRet2 == 0;
         }
 
         /// <summary>

@@ -49,9 +49,10 @@ namespace DccSuite.Tests.ElviMex
 			{
 				while (!clearedAfter && watch.ElapsedMilliseconds < 10000)
 				{
-					int lit = leds.Count(l => l.LedColor == Led.LedColors.Red);
-					// Only the first ones are ever lit, from left to right.
-					Assert.All(leds.Take(lit), l => Assert.Equal(Led.LedColors.Red, l.LedColor));
+					// One reading of the row: only the first ones are ever lit, from left to right.
+					bool[] red = leds.Select(l => l.LedColor == Led.LedColors.Red).ToArray();
+					int lit = red.Count(r => r);
+					Assert.All(red.Take(lit), Assert.True);
 					allLit |= (lit == leds.Length);
 					clearedAfter = allLit && lit == 0;
 					Thread.Sleep(2);

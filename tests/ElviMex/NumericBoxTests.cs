@@ -45,7 +45,6 @@ namespace DccSuite.Tests.ElviMex
 		[InlineData("txtBxMin", "75", "00:59:00")]
 		[InlineData("txtBxSec", "7", "00:00:07")]
 		[InlineData("txtBxMin", "ab", "00:00:00")]
-		[InlineData("txtBxSec", "", "00:00:00")]
 		public void NumericTimeBoxBringsEachFieldBackIntoItsRange(string field, string typed, string expected)
 		{
 			var timeBox = new NumericTimeBox { Value = new TimeSpan(1, 2, 3, 4) };

@@ -16,14 +16,23 @@ namespace DccSuite.Tests.ElviMexUtils
 			TraceMgr trace = Singleton<TraceMgr>.Instance;
 			trace.Initialization(folder, "trace.txt", false);
 
-			Assert.True(trace.AddStartMessage());
-			Assert.True(trace.Add(TraceType.Warning, "low voltage"));
-			Assert.True(trace.AddWithStackTrace(TraceType.Err_Fatal, new InvalidOperationException("boom")));
+			try
+			{
+				Assert.True(trace.AddStartMessage());
+				Assert.True(trace.Add(TraceType.Warning, "low voltage"));
+				Assert.True(trace.AddWithStackTrace(TraceType.Err_Fatal, new InvalidOperationException("boom")));
 
-			string[] lines = File.ReadAllLines(trace.LogFilePath);
-			Assert.Contains(lines, l => l.EndsWith(" - INFO - START APPLICATION : Let's go !"));
-			Assert.Contains(lines, l => l.EndsWith(" - WARNING - low voltage"));
-			Assert.Contains(lines, l => l.Contains(" - FATAL ERROR - boom - "));
+				string[] lines = File.ReadAllLines(trace.LogFilePath);
+				Assert.Contains(lines, l => l.EndsWith(" - INFO - START APPLICATION : Let's go !"));
+				Assert.Contains(lines, l => l.EndsWith(" - WARNING - low voltage"));
+				Assert.Contains(lines, l => l.Contains(" - FATAL ERROR - boom - "));
+			}
+			finally
+			{
+				// The log path is joined with a backslash: outside Windows it names a file beside the folder.
+				File.Delete(trace.LogFilePath);
+				Directory.Delete(folder, true);
+			}
 		}
 
 		[Fact]
@@ -45,12 +54,18 @@ namespace DccSuite.Tests.ElviMexUtils
 			tree.Nodes.Add("Decoder B");
 			string path = Path.GetTempFileName();
 
-			new TreeViewTextFileExporter(path).ExportTreeView(tree);
+			try
+			{
+				new TreeViewTextFileExporter(path).ExportTreeView(tree);
 
-			string[] lines = File.ReadAllLines(path);
-			Assert.StartsWith("Date de création : ", lines[0]);
-			Assert.Equal(new[] { "Decoder A", "  CV1 missing", "    line 3", "Decoder B" }, new[] { lines[1], lines[2], lines[3], lines[4] });
-			File.Delete(path);
+				string[] lines = File.ReadAllLines(path);
+				Assert.StartsWith("Date de création : ", lines[0]);
+				Assert.Equal(new[] { "Decoder A", "  CV1 missing", "    line 3", "Decoder B" }, new[] { lines[1], lines[2], lines[3], lines[4] });
+			}
+			finally
+			{
+				File.Delete(path);
+			}
 		}
 	}
 }

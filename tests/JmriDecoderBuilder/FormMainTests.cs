@@ -11,6 +11,7 @@ using System.Xml;
 using JmriDecoderBuilder;
 using LibDccDomain;
 using Microsoft.Win32;
+using DccSuite.Tests.LibDccUI;
 using Xunit;
 
 namespace DccSuite.Tests.JmriDecoderBuilder
@@ -110,11 +111,6 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 			}
 		}
 
-		private static T Find<T>(Form dialog, string name) where T : Control
-		{
-			return (T)AllControls(dialog).First(c => c.Name == name);
-		}
-
 		/// <summary>Answers Mono's file dialog: types the path into the file name box and accepts.</summary>
 		private static Action<Form> FileDialogAnswer(string path)
 		{
@@ -206,11 +202,11 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 			// The dialog lists the rows that have an address; the second and fourth are picked.
 			Click("btnRemoveJmriVar", dialog =>
 			{
-				var list = Find<ListBox>(dialog, "listBoxCV");
+				var list = Ui.Find<ListBox>(dialog, "listBoxCV");
 				Assert.Equal(DefaultCVs.Length, list.Items.Count);
 				list.SetSelected(3, true);
 				list.SetSelected(1, true);
-				Find<Button>(dialog, "btnApply").PerformClick();
+				Ui.Find<Button>(dialog, "btnApply").PerformClick();
 			});
 
 			Assert.Equal(new[] { 1, 3, 5, 7, 8, 29, 29, 29, -1 }, RowCVs);
@@ -221,23 +217,23 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 		{
 			Click("btnDefineDecoderOutputs", dialog =>
 			{
-				Find<DataGridView>(dialog, "dataGridOutputs").Rows.Add("1", "Feux avant", "100 mA");
-				Find<Button>(dialog, "btnApply").PerformClick();
+				Ui.Find<DataGridView>(dialog, "dataGridOutputs").Rows.Add("1", "Feux avant", "100 mA");
+				Ui.Find<Button>(dialog, "btnApply").PerformClick();
 			});
 			JmriOutput output = Get<JmriModel>("_decoderUniqueModel").ListOutput.Single();
 			Assert.Equal(new[] { "1", "Feux avant", "100 mA" }, new[] { output.Name, output.Label, output.MaxCurrent });
 
 			Click("btnSetOutputsOnCV", dialog =>
 			{
-				var list = Find<ListView>(dialog, "listViewJmriVariable");
+				var list = Ui.Find<ListView>(dialog, "listViewJmriVariable");
 				// The Bit column shows the CV's bit number: mask "XXXXXXXV" of CV 29 is bit 0.
 				Assert.Equal("0", list.Items[7].SubItems[2].Text);
 				list.Items[2].Selected = true;
-				var box = Find<TextBox>(dialog, "txtBxEditOutput");
+				var box = Ui.Find<TextBox>(dialog, "txtBxEditOutput");
 				box.Text = "1";
 				typeof(FormAssignOutputs).GetMethod("txtBxEditOutput_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
 					.Invoke(dialog, new object[] { box, new KeyEventArgs(Keys.Return) });
-				Find<Button>(dialog, "btnApply").PerformClick();
+				Ui.Find<Button>(dialog, "btnApply").PerformClick();
 			});
 			WaitLoaded(_form);
 

@@ -42,6 +42,7 @@ namespace DccSuite.Tests.LibDccUI
 
 				form.ExportReportFileName = "Rapport " + Guid.NewGuid().ToString("N");
 				string desktop = Environment.GetFolderPath(Environment.SpecialFolder.Desktop);
+				bool desktopMade = !Directory.Exists(desktop);
 				Directory.CreateDirectory(desktop);
 				string path = Path.Combine(desktop, form.ExportReportFileName + ".txt");
 				form.Show();
@@ -55,6 +56,8 @@ namespace DccSuite.Tests.LibDccUI
 				finally
 				{
 					File.Delete(path);
+					if (desktopMade)
+						Directory.Delete(desktop);
 				}
 			}
 		}

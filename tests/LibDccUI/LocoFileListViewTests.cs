@@ -12,8 +12,16 @@ using Xunit;
 namespace DccSuite.Tests.LibDccUI
 {
 	[Collection("LibDccUI")]
-	public class LocoFileListViewTests
+	public class LocoFileListViewTests : IDisposable
 	{
+		private readonly string _root = Path.Combine(Path.GetTempPath(), "DccSuiteImages" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
+		{
+			if (Directory.Exists(_root))
+				Directory.Delete(_root, true);
+		}
+
 		private static LocoFile Loco(int address, string name, string owner, string image)
 		{
 			var loco = new LocoFile { Name = name, LocomotiveOwner = owner, LocomotiveManufacturer = "Roco", DccDecoderFamilyName = "LokPilot", LocomotiveType = "Diesel", ImageFileName = image };
@@ -22,9 +30,9 @@ namespace DccSuite.Tests.LibDccUI
 			return loco;
 		}
 
-		private static string NewImageFolder(params string[] images)
+		private string NewImageFolder(params string[] images)
 		{
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			string folder = Path.Combine(_root, Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			foreach (string image in images)
 				using (var bmp = new Bitmap(220, 120))

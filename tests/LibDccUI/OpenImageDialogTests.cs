@@ -10,11 +10,19 @@ using Xunit;
 namespace DccSuite.Tests.LibDccUI
 {
 	[Collection("LibDccUI")]
-	public class OpenImageDialogTests
+	public class OpenImageDialogTests : IDisposable
 	{
-		private static string NewFolder()
+		private readonly string _root = Path.Combine(Path.GetTempPath(), "DccSuiteImages" + Guid.NewGuid().ToString("N"));
+
+		public void Dispose()
 		{
-			string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			if (Directory.Exists(_root))
+				Directory.Delete(_root, true);
+		}
+
+		private string NewFolder()
+		{
+			string folder = Path.Combine(_root, Guid.NewGuid().ToString("N"));
 			Directory.CreateDirectory(folder);
 			return folder;
 		}
@@ -85,7 +93,7 @@ namespace DccSuite.Tests.LibDccUI
 		[Fact]
 		public void ReportsAMissingFolderAndAnUnreadableImage()
 		{
-			string missing = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"));
+			string missing = Path.Combine(_root, "missing");
 			using (var dlg = new OpenImageDialog(missing))
 			{
 				Assert.Empty(ImageButtons(dlg));

@@ -35,34 +35,29 @@ namespace DccCenter
         #region METHODS ----------------------
 
         /// <summary>
-        /// The exporter of the format stored in the registry (ExporterFormat), with its file dialog filter.
+        /// The exporter of the format stored in the registry (ExporterFormat).
         /// </summary>
-        private ILocoFileExporter CreateExporter(out string strFilter)
+        private ILocoFileExporter CreateExporter()
         {
             switch ((ExporterFormat)_regAccess.GetKeyValue<int>(RegKey.LocoFileExporterFormat))
             {
                 case ExporterFormat.Html:
-                    LocoFileHtmlExporter htmlExporter = new LocoFileHtmlExporter();
-                    strFilter = htmlExporter.SaveFileDialogFilter;
-                    return htmlExporter;
+                    return new LocoFileHtmlExporter();
                 case ExporterFormat.Csv:
-                    LocoFileCsvExporter csvExporter = new LocoFileCsvExporter();
-                    strFilter = csvExporter.SaveFileDialogFilter;
-                    return csvExporter;
+                    return new LocoFileCsvExporter();
                 default:
-                    LocoFilePdfExporter pdfExporter = new LocoFilePdfExporter(Properties.Resources.imgDccCenterLogoForPdfExport,
+                    return new LocoFilePdfExporter(Properties.Resources.imgDccCenterLogoForPdfExport,
                         _regAccess.GetKeyValue<string>(RegKey.LocoFileImageFolderPath),
                         _regAccess.GetKeyValue<int>(RegKey.LocoFileExporterPdfNumColumn));
-                    strFilter = pdfExporter.SaveFileDialogFilter;
-                    return pdfExporter;
             }
         }
 
         /// <summary>
         /// Exports one file; returns false when the user cancelled the file name dialog.
         /// </summary>
-        private bool Export(ILocoFileExporter exporter, string strFilter, LocoFile locoFile)
+        private bool Export(ILocoFileExporter exporter, LocoFile locoFile)
         {
+            string strFilter = exporter.SaveFileDialogFilter;
             string strFolder = _regAccess.GetKeyValue<string>(RegKey.ExportLocoFileFolderPath);
             if (ExportWithSubfolder)
                 strFolder = Path.Combine(strFolder, locoFile.LocomotiveOwner ?? "");
@@ -98,18 +93,22 @@ namespace DccCenter
             return true;
         }
 
+        public void ExportLocoFile(LocoFile locoFile)
+        {
+            ExportLocoFilesList(new List<LocoFile> { locoFile });
+        }
+
         /// <summary>
         /// Exports the files and shows a success or an error dialog.
         /// </summary>
-        private void ExportAndReport(List<LocoFile> locoFiles)
+        public void ExportLocoFilesList(List<LocoFile> locoFiles)
         {
             try
             {
-                string strFilter;
-                ILocoFileExporter exporter = CreateExporter(out strFilter);
+                ILocoFileExporter exporter = CreateExporter();
                 bool bExported = false;
                 foreach (LocoFile locoFile in locoFiles)
-                    bExported |= Export(exporter, strFilter, locoFile);
+                    bExported |= Export(exporter, locoFile);
 
                 if (bExported)
                     new DialogBox(App.Tr("dlgExporterExportSuccessTitle"), App.Tr("dlgExporterExportSuccessTxt"),
@@ -120,16 +119,6 @@ namespace DccCenter
                 new DialogBox(App.Tr("dlgLocoFileExporterExportErrTitle"), exp.Message,
                     DialogBoxButtons.Ok, DialogBoxIcon.Error).ShowDialog();
             }
-        }
-
-        public void ExportLocoFile(LocoFile locoFile)
-        {
-            ExportAndReport(new List<LocoFile> { locoFile });
-        }
-
-        public void ExportLocoFilesList(List<LocoFile> locoFiles)
-        {
-            ExportAndReport(locoFiles);
         }
 
         #endregion METHODS

@@ -311,7 +311,7 @@ namespace DccCenter
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 320));
       gfx.DrawString(locoFile.DccDecoderFamilyName, font_Loco_Desc,
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 336));
-      gfx.DrawString(locoFile.CalculatedStringIdFromCvList, font_Loco_Desc,
+      gfx.DrawString(locoFile.CalculateIdFromCV(), font_Loco_Desc,
         PdfSharp.Drawing.XBrushes.Black, new XPoint(
           (float)(page.Width - WIDTH_IMG + X_TAB_DESC_LOCO), 320));
 

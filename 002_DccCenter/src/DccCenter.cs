@@ -786,7 +786,6 @@ namespace DccCenter
 
             AddRegData(RegKey.TcpSmartServerActivated, false);
             AddRegData(RegKey.TcpSmartServerPortUsed, 22230);
-            AddRegData(RegKey.TcpSmartServerHostIP, "127.0.0.1"); // address the server listens on
 
             // This placeholder differs from any real version string, so a first start goes through
             // NewVersionTransitionProcess and stamps the current version.

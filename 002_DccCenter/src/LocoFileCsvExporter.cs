@@ -43,7 +43,7 @@ namespace DccCenter
       htmlFile.Add("Date création" + CSV_SEP + locoFile.CreationDate);
       htmlFile.Add("Fabricant décodeur" + CSV_SEP + locoFile.DccDecoderManufacturer);
       htmlFile.Add("Famille décodeur" + CSV_SEP + locoFile.DccDecoderFamilyName);
-      htmlFile.Add("Adresse décodeur" + CSV_SEP + locoFile.CalculateIdFromCV());
+      htmlFile.Add("Adresse décodeur" + CSV_SEP + locoFile.CalculatedStringIdFromCvList);
 
       foreach (DccAction action in locoFile.DccActionsList)
       {

@@ -77,7 +77,7 @@ namespace DccCenter
       htmlFile.Add(DECODER_TITLE);
       htmlFile.Add(DECODER_PRODUCER + locoFile.DccDecoderManufacturer + "<br>");
       htmlFile.Add(DECODER_NAME + locoFile.DccDecoderFamilyName + "<br>");
-      htmlFile.Add(DECODER_ADDRESS + locoFile.CalculateIdFromCV() + "<br>");
+      htmlFile.Add(DECODER_ADDRESS + locoFile.CalculatedStringIdFromCvList + "<br>");
       htmlFile.Add(CV_LIST + "<br>");
       foreach (DccAction action in locoFile.DccActionsList)
       {

@@ -3,6 +3,8 @@ using System.Collections.Generic;
 using PdfSharp.Drawing;
 using System.IO;
 using PdfSharp.Pdf;
+using PdfSharp.Fonts;
+using PdfSharp.Snippets.Font;
 using LibDccDomain;
 
 namespace DccCenter
@@ -39,6 +41,17 @@ namespace DccCenter
     /// </summary>
     const int TITLE_MAX_LENGTH = 50;
     const string FILE_EXT = ".pdf";
+
+    /// <summary>
+    /// PDFsharp's Core build finds no font by itself: it is set once, before the first export, to
+    /// take the Windows fonts under Windows and, for the fonts it does not find there, the Segoe WP
+    /// fonts the package ships.
+    /// </summary>
+    static LocoFilePdfExporter()
+    {
+      GlobalFontSettings.UseWindowsFontsUnderWindows = true;
+      GlobalFontSettings.FallbackFontResolver = new FailsafeFontResolver();
+    }
 
     /// <summary>
     /// iColumnNumber is the number of CV columns per page and must be at least 1 for any CV to be
@@ -311,7 +324,7 @@ namespace DccCenter
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 320));
       gfx.DrawString(locoFile.DccDecoderFamilyName, font_Loco_Desc,
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 336));
-      gfx.DrawString(locoFile.CalculateIdFromCV(), font_Loco_Desc,
+      gfx.DrawString(locoFile.CalculatedStringIdFromCvList, font_Loco_Desc,
         PdfSharp.Drawing.XBrushes.Black, new XPoint(
           (float)(page.Width - WIDTH_IMG + X_TAB_DESC_LOCO), 320));
 

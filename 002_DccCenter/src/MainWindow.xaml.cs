@@ -764,6 +764,7 @@ namespace DccCenter
                     DialogBoxButtons.Ok, DialogBoxIcon.Warning);
                 dlg.ShowDialog();
                 e.Cancel = true;
+                return;
             }
 
             //Stops the decoders loading if not finished
@@ -1197,10 +1198,10 @@ namespace DccCenter
             //Get the new sprog configuration from the registry
             _regAccess.GetKeyValue(RegKey.SprogActivated, out _bIsSprogDeviceConnected);
             this.SetUiSprogPanel();            
-            if(settingsDialog.IsNewSprogSerialPort == true)
+            if(settingsDialog.IsNewSprogSerialPort == true || _bIsSprogDeviceConnected)
             {
                 this._sprogDownloader.PortName = _regAccess.GetKeyValue<string>(RegKey.SprogSerialPortName);
-                if (sprogPanel != null){ sprogPanel.ChangeSprogSerialPort(this._sprogDownloader.PortName); }
+                if (sprogPanel != null && settingsDialog.IsNewSprogSerialPort == true){ sprogPanel.ChangeSprogSerialPort(this._sprogDownloader.PortName); }
                 
             }
             //Update the sprog panel

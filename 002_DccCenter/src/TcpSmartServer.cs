@@ -183,11 +183,15 @@ namespace DccCenter
     {
       get
       {
-        // The address set in the registry (TcpSmartServerHostIP), or null if it is not an address;
-        // every read takes the current setting.
-        IPAddress ipAddress;
-        if (IPAddress.TryParse(new RegEditDccCenter().GetKeyValue<string>(RegKey.TcpSmartServerHostIP), out ipAddress))
-          return ipAddress;
+        // First IPv4 address of the host, or null if it has none; every read does a fresh DNS
+        // lookup.
+        IPHostEntry ipHostInfo = Dns.GetHostEntry(Dns.GetHostName());
+
+        foreach (IPAddress ipAddress in ipHostInfo.AddressList)
+        {
+          if (ipAddress.AddressFamily == System.Net.Sockets.AddressFamily.InterNetwork)
+            return ipAddress;
+        }
         return null;
       }
     }
@@ -197,7 +201,7 @@ namespace DccCenter
       {
         
         IPAddress hostIP = HostIP;
-        // Without a valid address setting the server is not started; the exception is logged, not
+        // Without an IPv4 address the server is not started; the exception is logged, not
         // rethrown.
         if(hostIP == null)
           throw new Exception(App.Tr("tcpServerNoIP"));
@@ -208,7 +212,7 @@ namespace DccCenter
         // Set before Bind, so it keeps the requested port even when binding fails.
         PortUsed = port;
 
-        // Bound the server to the address of the setting and listen connections
+        // Bound the server to the host IPv4 address and listen connections
         IPEndPoint localEndPoint = new IPEndPoint(hostIP, port);
         _serverListener.Bind(localEndPoint);
         // Up to 10 pending connections queue while one client is served.

@@ -63,8 +63,6 @@ namespace DccCenter
 
         TcpSmartServerPortUsed,
 
-        TcpSmartServerHostIP,
-
         // PANEL Eddit
         LastShortAddress,
         AllowDecreasingSpeedCurves,

@@ -170,6 +170,11 @@ namespace LibDccDomain
             set { _eStatus = value; }
         }
 
+        public string CalculatedStringIdFromCvList
+        {
+            get { return CalculateIdFromCV(); }
+        }
+
         /// <summary>
         /// The address computed from the CVs, or -1 when they give none.
         /// </summary>

@@ -184,7 +184,7 @@ namespace ElviMex.Utils
 		}
 
 		/*********************************************************************
-		* Fonction qui traite les conversions bool / Int64 pour répondre aux attentes du programme
+		* Fonction qui traite les conversions bool / Int64 / Double pour répondre aux attentes du programme
 		* Une chaine "true" (quelle que soit la casse) est convertie en true, toute autre en false
 		* Ce cas est pour rester compatible avec les anciennes versions faites en VB6...
 		*/
@@ -202,6 +202,11 @@ namespace ElviMex.Utils
 			if (type == typeof(Int64))
 			{
 				objValue = Convert.ToInt64(objValue);
+			}
+			//Pour les Double (gardés en texte dans la base de registre)
+			if (type == typeof(double))
+			{
+				objValue = Convert.ToDouble(objValue);
 			}
 		}
 #endregion

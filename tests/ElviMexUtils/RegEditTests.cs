@@ -7,7 +7,7 @@ namespace DccSuite.Tests.ElviMexUtils
 {
 	public class RegEditTests : IDisposable
 	{
-		private enum TestKey { Text, Number, BigNumber, Flag, Missing }
+		private enum TestKey { Text, Number, BigNumber, Ratio, Flag, Missing }
 
 		private class TestRegEdit : RegEdit
 		{
@@ -16,6 +16,7 @@ namespace DccSuite.Tests.ElviMexUtils
 				AddRegData(TestKey.Text, "default");
 				AddRegData(TestKey.Number, 1);
 				AddRegData(TestKey.BigNumber, 2L);
+				AddRegData(TestKey.Ratio, 0.5);
 				AddRegData(TestKey.Flag, @"Sub\Flag", false);
 				AddRegData(TestKey.Missing, 42);
 			}
@@ -35,12 +36,14 @@ namespace DccSuite.Tests.ElviMexUtils
 			Assert.True(reg.SetKeyValue(TestKey.Text, "hello"));
 			Assert.True(reg.SetKeyValue(TestKey.Number, 1234));
 			Assert.True(reg.SetKeyValue(TestKey.BigNumber, 5000000000L));
+			Assert.True(reg.SetKeyValue(TestKey.Ratio, 312.75));
 			Assert.True(reg.SetKeyValue(TestKey.Flag, true));
 
 			var fresh = new TestRegEdit(_appName);
 			Assert.Equal("hello", fresh.GetKeyValue<string>(TestKey.Text));
 			Assert.Equal(1234, fresh.GetKeyValue<int>(TestKey.Number));
 			Assert.Equal(5000000000L, fresh.GetKeyValue<long>(TestKey.BigNumber));
+			Assert.Equal(312.75, fresh.GetKeyValue<double>(TestKey.Ratio));
 			Assert.True(fresh.GetKeyValue<bool>(TestKey.Flag));
 		}
 

@@ -111,7 +111,7 @@ namespace DccCenter.UI.Panels
             var listMatches = new List<LocoFileInListView>();
             foreach (var itemInList in ListLocoFiles)
             {
-                if (itemInList.LocoFile.CalculateIdFromCV() == iLocID.ToString())
+                if (itemInList.LocoFile.CalculatedStringIdFromCvList == iLocID.ToString())
                 {
                     listMatches.Add(itemInList);
                     itemInList.IsSelected = true;
@@ -243,7 +243,7 @@ namespace DccCenter.UI.Panels
             ApplyColumnsWidthFromRegString(_regAccess.GetKeyValue<string>(RegKey.LocoFileExplorerListViewColumnsWidth));
             // Fill Loco list
             _listLoadedDccFiles = _locoFileMgr.LoadAllLocoFiles();
-            IOrderedEnumerable<LocoFile> imp = _listLoadedDccFiles.OrderBy(loco => loco.CalculateIdFromCV());
+            IOrderedEnumerable<LocoFile> imp = _listLoadedDccFiles.OrderBy(loco => loco.CalculatedStringIdFromCvList);
             double width = _regAccess.GetKeyValue<double>(RegKey.LocoFileExplorerListViewIconSize);
             ListLocoFiles = new ObservableCollection<LocoFileInListView>();
             foreach (var locoFile in imp)
@@ -539,7 +539,7 @@ namespace DccCenter.UI.Panels
             foreach (var locoFile in ListLocoFiles)
             {
                 var listLocoCols = new List<string>();
-                listLocoCols.Add(locoFile.LocoFile.CalculateIdFromCV());
+                listLocoCols.Add(locoFile.LocoFile.CalculatedStringIdFromCvList);
                 listLocoCols.Add(locoFile.LocoFile.LocomotiveOwner);
                 listLocoCols.Add(locoFile.LocoFile.Name);
                 listLocoCols.Add(locoFile.LocoFile.LocomotiveManufacturer);

@@ -7,7 +7,6 @@ using DccCenter.Properties;
 
 using BrireNex.Sprog;
 using ElviMex.MyControls;
-using ElviMex.Util.Reg;
 
 namespace DccCenter
 {

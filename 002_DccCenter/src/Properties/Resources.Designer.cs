@@ -50,10 +50,178 @@ namespace DccCenter.Properties {
         /// <summary>
         ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
         /// </summary>
+        internal static System.Drawing.Bitmap backgroundJmriVariableControl {
+            get {
+                object obj = ResourceManager.GetObject("backgroundJmriVariableControl", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap backgroundJmriVariableControlMatch {
+            get {
+                object obj = ResourceManager.GetObject("backgroundJmriVariableControlMatch", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap backgroundLineWorkingLight {
+            get {
+                object obj = ResourceManager.GetObject("backgroundLineWorkingLight", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap backgroundLineWorkingLongLight {
+            get {
+                object obj = ResourceManager.GetObject("backgroundLineWorkingLongLight", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap BackgroundMain {
+            get {
+                object obj = ResourceManager.GetObject("BackgroundMain", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgAbout22 {
+            get {
+                object obj = ResourceManager.GetObject("imgAbout22", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgCancel {
+            get {
+                object obj = ResourceManager.GetObject("imgCancel", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgCvAdd {
+            get {
+                object obj = ResourceManager.GetObject("imgCvAdd", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgCvClearGrey {
+            get {
+                object obj = ResourceManager.GetObject("imgCvClearGrey", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgCvEdit {
+            get {
+                object obj = ResourceManager.GetObject("imgCvEdit", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgCvRemove {
+            get {
+                object obj = ResourceManager.GetObject("imgCvRemove", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
         internal static System.Drawing.Bitmap imgDccCenterLogoForPdfExport {
             get {
                 object obj = ResourceManager.GetObject("imgDccCenterLogoForPdfExport", resourceCulture);
                 return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgOK16 {
+            get {
+                object obj = ResourceManager.GetObject("imgOK16", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgProgressBar_Green {
+            get {
+                object obj = ResourceManager.GetObject("imgProgressBar_Green", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgProgressBarBack {
+            get {
+                object obj = ResourceManager.GetObject("imgProgressBarBack", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une ressource de type System.Drawing.Bitmap localisée.
+        /// </summary>
+        internal static System.Drawing.Bitmap imgProgressBarBackDisable {
+            get {
+                object obj = ResourceManager.GetObject("imgProgressBarBackDisable", resourceCulture);
+                return ((System.Drawing.Bitmap)(obj));
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une chaîne localisée semblable à Modifier la tâche.
+        /// </summary>
+        internal static string toolTipSprogSequenceEditControl {
+            get {
+                return ResourceManager.GetString("toolTipSprogSequenceEditControl", resourceCulture);
+            }
+        }
+        
+        /// <summary>
+        ///   Recherche une chaîne localisée semblable à Supprimer la tâche de la séquence.
+        /// </summary>
+        internal static string toolTipSprogSequenceRemoveControl {
+            get {
+                return ResourceManager.GetString("toolTipSprogSequenceRemoveControl", resourceCulture);
             }
         }
     }

@@ -66,6 +66,28 @@ namespace DccSuite.Tests.BrireNexSprog
             }
         }
 
+        [Fact]
+        public void TestBenchSetsTheCabAddressSwitchesAnAccessoryAndTheTrackPower()
+        {
+            Assert.Equal(0, _sprog.Init());
+            Assert.Equal(0, _sprog.SetTestBenchAddress(1234));
+            Assert.Equal(0, _sprog.GetTestBenchAddress(out int iAddress));
+            Assert.Equal(0, _sprog.SetTestBenchFunctionAccessory(100, 3, true));
+            Assert.Equal(0, _sprog.SetTestBenchTrackPower(true));
+            Assert.Equal(0, _sprog.GetSprogStatus(out SprogStatus powerOn));
+            Assert.Equal(0, _sprog.SetTestBenchTrackPower(false));
+            Assert.Equal(0, _sprog.GetSprogStatus(out SprogStatus powerOff));
+
+            Assert.Equal(1234, iAddress);
+            // The stand-in's output current: 5 with the track powered and the loco stopped, none without power.
+            Assert.Equal(new[] { 5, 0 }, new[] { powerOn.OutputReading, powerOff.OutputReading });
+            // Accessory 100: 128 + 100 % 64, then the inverted high address bits (110), on, output 3.
+            foreach (string strCmd in new[] { "?", "A 1234", "A", "O a4 eb ", "+", "S", "-", "S" })
+            {
+                Assert.Equal(strCmd, _standIn.NextCommand());
+            }
+        }
+
         [Theory]
         [InlineData(2000, SprogDevice.ERR_HD_ANS_ERROR)]
         [InlineData(900, SprogDevice.ERR_HD_ANS_NO_ACK)]

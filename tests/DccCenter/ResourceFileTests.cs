@@ -67,8 +67,8 @@ namespace DccSuite.Tests.DccCenter
 			List<NmraManufacturer> list = new DALNmraManufacturerDecoderList(path).LoadManufacturerList();
 
 			Assert.Equal(rows, list.Count);
-			// the maker of the default decoder ("Lenz;Lenz Standard +"), as CV8 gives it
-			Assert.Contains(list, m => m.Code == 99 && m.Name == "Lenz");
+			// the maker of the default decoder ("Lenz;Lenz Standard +"), as CV8 gives it, with the country the decoder selection shows
+			Assert.Contains(list, m => m.Code == 99 && m.Name == "Lenz" && m.Country == "Germany");
 		}
 
 		private static HashSet<string> Keys(string xamlFile)

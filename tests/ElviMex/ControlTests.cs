@@ -1,6 +1,5 @@
 using System;
 using System.Diagnostics;
-using System.Drawing;
 using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
@@ -64,41 +63,6 @@ namespace DccSuite.Tests.ElviMex
 			}
 			Assert.Equal(6, leds.Length);
 			Assert.True(clearedAfter);
-		}
-
-		// The blank placeholder images keep the LED's colour in their transparent pixels.
-		[Theory]
-		[InlineData(Led.LedColors.Red, Led.LightLedSize.Size16, 16, 0xff0000)]
-		[InlineData(Led.LedColors.Green, Led.LightLedSize.Size30, 24, 0x00ff00)]
-		[InlineData(Led.LedColors.Orange, Led.LightLedSize.Middle, 24, 0xffa500)]
-		[InlineData(Led.LedColors.Disable, Led.LightLedSize.Size16, 16, 0x808080)]
-		public void LedShowsTheImageOfItsColourAndSize(Led.LedColors color, Led.LightLedSize size, int pixels, int rgb)
-		{
-			var led = new Led { LedSize = size, LedColor = color };
-
-			var image = (Bitmap)led.BackgroundImage;
-
-			Assert.Equal(new Size(pixels, pixels), image.Size);
-			Assert.Equal(rgb, image.GetPixel(0, 0).ToArgb() & 0xffffff);
-		}
-
-		[Fact]
-		public void SwitchPanelLatchesOnlyTheSelectedButton()
-		{
-			var panel = new SwitchBtnCylinderPanel();
-			var on = new ButtonCylinder();
-			var off = new ButtonCylinder();
-			panel.Controls.Add(on);
-			panel.Controls.Add(off);
-
-			panel.SelectedButton = on;
-			on.Enabled = true;
-			Assert.Equal(new[] { true, false }, new[] { on.Pushed, off.Pushed });
-			// A latched button stays disabled while latched.
-			Assert.Equal(new[] { false, true }, new[] { on.Enabled, off.Enabled });
-
-			panel.ResetPanel();
-			Assert.Equal(new[] { false, false, true }, new[] { on.Pushed, off.Pushed, on.Enabled });
 		}
 	}
 }

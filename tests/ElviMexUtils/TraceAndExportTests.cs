@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Windows.Forms;
 using ElviMex.Utils;
 using Xunit;
 
@@ -42,30 +41,6 @@ namespace DccSuite.Tests.ElviMexUtils
 			trace.LogFilePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N"), "no", "log.txt");
 			Assert.False(trace.Add(TraceType.Info, "lost"));
 			Assert.False(string.IsNullOrEmpty(trace.LastErrorMessage));
-		}
-
-		[Fact]
-		public void TreeViewIsWrittenIndentedByLevel()
-		{
-			var tree = new TreeView();
-			TreeNode root = tree.Nodes.Add("Decoder A");
-			root.Nodes.Add("CV1 missing");
-			root.Nodes[0].Nodes.Add("line 3");
-			tree.Nodes.Add("Decoder B");
-			string path = Path.GetTempFileName();
-
-			try
-			{
-				new TreeViewTextFileExporter(path).ExportTreeView(tree);
-
-				string[] lines = File.ReadAllLines(path);
-				Assert.StartsWith("Date de création : ", lines[0]);
-				Assert.Equal(new[] { "Decoder A", "  CV1 missing", "    line 3", "Decoder B" }, new[] { lines[1], lines[2], lines[3], lines[4] });
-			}
-			finally
-			{
-				File.Delete(path);
-			}
 		}
 	}
 }

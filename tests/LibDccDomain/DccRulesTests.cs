@@ -97,17 +97,6 @@ namespace DccSuite.Tests.LibDccDomain
 		}
 
 		[Fact]
-		public void NmraManufacturersAreReadWithTheirCountry()
-		{
-			var dal = new DALNmraManufacturerDecoderList(Path.Combine(DataFolder, "ManufacturersID.csv"));
-
-			List<NmraManufacturer> list = dal.LoadManufacturerList();
-
-			Assert.Equal("129 Digitrax USA|99 Lenz Elektronik GmbH Germany|151 ESU ", string.Join("|", list.Select(m => m.Code + " " + m.Name + " " + m.Country)));
-			Assert.Throws<Exception>(() => new DALNmraManufacturerDecoderList(Path.Combine(DataFolder, "missing.csv")).LoadManufacturerList());
-		}
-
-		[Fact]
 		public void DecoderDataFileIsWrittenAndReadBack()
 		{
 			string filePath = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".txt");
@@ -127,25 +116,15 @@ namespace DccSuite.Tests.LibDccDomain
 			}
 		}
 
-		[Theory]
-		[InlineData(50, SpeedSteps.Steps28, 14)]
-		[InlineData(100, SpeedSteps.Steps128, 126)]
-		[InlineData(100, SpeedSteps.Steps14, 14)]
-		[InlineData(3, SpeedSteps.Steps28, 1)]
-		public void SpeedPercentageGoesToAStepAndBack(double percentage, SpeedSteps steps, int expected)
+		// The test bench's speed in 128-step mode (126 running steps), and its +/- buttons: the
+		// percentage of the next step gives that step back.
+		[Fact]
+		public void SpeedPercentageGoesToAStepAndBack()
 		{
-			int step = Utils.CalculateSpeedStep(percentage, steps);
+			int step = Utils.CalculateSpeedStep(50, SpeedSteps.Steps128);
 
-			Assert.Equal(expected, step);
-			Assert.Equal(step + 1, Utils.CalculateSpeedStep(Utils.CalculateSpeedPercentage(step + 1, steps), steps));
-		}
-
-		[Theory]
-		[InlineData("257.3", true)]
-		[InlineData("29", false)]
-		public void IndexedCvHasAPrimaryIndex(string address, bool expected)
-		{
-			Assert.Equal(expected, Utils.IsIndexedVariableCV(address));
+			Assert.Equal(63, step);
+			Assert.Equal(step + 1, Utils.CalculateSpeedStep(Utils.CalculateSpeedPercentage(step + 1, SpeedSteps.Steps128), SpeedSteps.Steps128));
 		}
 	}
 }

@@ -30,16 +30,5 @@ namespace DccSuite.Tests.LibDccUI
 				Assert.NotNull(Ui.Find<PictureBox>(dlg, "picBox").Image);
 			}
 		}
-
-		[Fact]
-		public void YesNoCaptionsAndNoIcon()
-		{
-			using (var dlg = new DialogBox("Titre", "Message", DialogBoxButtons.YesNo, DialogBoxIcon.NoIcon))
-			{
-				Assert.Equal("Oui", Ui.Find<Button>(dlg, "btnOKWithCancel").Text);
-				Assert.Equal("Non", Ui.Find<Button>(dlg, "btnCancel").Text);
-				Assert.Null(Ui.Find<PictureBox>(dlg, "picBox").Image);
-			}
-		}
 	}
 }

@@ -50,6 +50,7 @@ namespace DccSuite.Tests.LibDccUI
 				try
 				{
 					string[] lines = File.ReadAllLines(path);
+					Assert.StartsWith("Date de création : ", lines[0]);
 					Assert.Equal(new[] { "Décodeurs", "a.xml", "  CV1 manquant", "  ligne 12", "b.xml", "c.xml", "  ancien format" }, lines.Skip(1));
 					Assert.False(Ui.Find<Panel>(form, "panErrorMessage").Visible);
 				}

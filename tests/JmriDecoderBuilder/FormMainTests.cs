@@ -43,7 +43,10 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 			_form.Dispose();
 			Directory.Delete(_tempDir, true);
 			// The key is named after the product of the assembly that asks for it (JmriDecoderBuilder).
-			Registry.CurrentUser.DeleteSubKeyTree(@"Software\QuareVan\" + new RegEditJmriDecoderBuilder().AppNameKey.TrimEnd('\\'), false);
+			// It is deleted by the very name RegEdit opens it by, closing backslash included: Mono keeps
+			// each opened key by that name, and a key deleted under another spelling stays there,
+			// giving its old values to the next test and failing when it saves them.
+			Registry.CurrentUser.DeleteSubKeyTree(@"Software\QuareVan\" + new RegEditJmriDecoderBuilder().AppNameKey, false);
 		}
 
 		#region Helpers
@@ -213,6 +216,24 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 		}
 
 		[Fact]
+		public void RemovingRowsBelowAnEmptyRowRemovesTheChosenOnes()
+		{
+			// The emptied row of CV 2 is not in the dialog's list, so the lines below it stand one
+			// place higher there than their rows in the form.
+			Ui.Find<TextBox>(Rows[1], "numBxAddress").Text = "";
+
+			Click("btnRemoveJmriVar", dialog =>
+			{
+				var list = Ui.Find<ListBox>(dialog, "listBoxCV");
+				list.SetSelected(list.Items.IndexOf("CV 4"), true);
+				list.SetSelected(list.Items.IndexOf("CV 7"), true);
+				Ui.Find<Button>(dialog, "btnApply").PerformClick();
+			});
+
+			Assert.Equal(new[] { 1, -1, 3, 5, 8, 29, 29, 29 }, RowCVs);
+		}
+
+		[Fact]
 		public void DefiningOutputsAndAssigningOneToACV()
 		{
 			Click("btnDefineDecoderOutputs", dialog =>
@@ -257,7 +278,7 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 		}
 
 		[Fact]
-		public void WrittenFileHoldsTheFormAndLoadsBackWithTheSameCVs()
+		public void WrittenFileHoldsTheFormAndLoadsBackWithTheSameCVsAndModelCode()
 		{
 			string path = Path.Combine(_tempDir, "written.xml");
 			Get<TextBox>("txtBxDecoderModel").Text = "Modèle écrit";
@@ -280,6 +301,11 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 			JmriDccDecoder loaded = new DALJmriDccDecoder(_tempDir, null).LoadFile(path);
 			Assert.Equal(DefaultCVs, loaded.ListVariablesCV.Select(v => v.CV));
 			Assert.Equal(Rows.Select(r => r.JmriVariable.Label), loaded.ListVariablesCV.Select(v => v.Label));
+
+			// Opened in the form, the file gives its model code back to the box it was typed in.
+			Click("btnReadFile", FileDialogAnswer(path));
+			WaitLoaded(_form);
+			Assert.Equal("12", Get<TextBox>("numBxDecoderModelCode").Text);
 		}
 
 		[Fact]

@@ -177,6 +177,12 @@ namespace JmriDecoderBuilder
                 numBxFirstCvSpeedTable.Text = dccDecoder.FirstCvForSpeedTable.ToString();
             }
 
+            // -9999 means the file gives no model code (lowVersionID), so the box stays empty.
+            if (dccDecoder.VersionLowID != -9999)
+            {
+                numBxDecoderModelCode.Text = dccDecoder.VersionLowID.ToString();
+            }
+
             if (dccDecoder.ListModels.Count > 0)
             {
                 txtBxDecoderModel.Text = dccDecoder.ListModels[0].Name;
@@ -525,6 +531,8 @@ namespace JmriDecoderBuilder
         private void btnRemoveJmriVar_Click(object sender, EventArgs e)
         {
             FormRemove formRemove = new FormRemove();
+            // Panel index of each line of the dialog, which skips the rows with no address.
+            List<int> listRowIndices = new List<int>();
 
             for (int i = 0; i < flowLayoutPan.Controls.Count; i++)
             {
@@ -533,6 +541,7 @@ namespace JmriDecoderBuilder
                 if (cv != -1)
                 {
                     formRemove.AddCV(cv);
+                    listRowIndices.Add(i);
                 }
             }
 
@@ -542,7 +551,7 @@ namespace JmriDecoderBuilder
                 // shifting.
                 for (int i = formRemove.ListSelectedIndices.Count - 1; i >= 0; i--)
                 {
-                    flowLayoutPan.Controls.RemoveAt(formRemove.ListSelectedIndices[i]);
+                    flowLayoutPan.Controls.RemoveAt(listRowIndices[formRemove.ListSelectedIndices[i]]);
                 }
             }
         }

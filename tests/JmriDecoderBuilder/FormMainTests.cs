@@ -92,7 +92,9 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 			var timer = new System.Windows.Forms.Timer { Interval = 50 };
 			timer.Tick += (s, e) =>
 			{
-				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+				// The dialog the click opens is shown on this thread. Open forms are those of the whole
+				// process, also a box left open on another thread (a worker's error) or another test's.
+				Form dialog = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal && !f.InvokeRequired);
 				if (dialog != null)
 				{
 					timer.Stop();

@@ -49,6 +49,10 @@ namespace JmriDecoderBuilder
             _stopThead = true;
             SetUiLoadingMode(false);
             DccButtonCylinderSkinApplier.Instance.SetSkinsOnForm(this);
+            // Mono raises Load while it is still making the window, before the form knows its
+            // thread, so Invoke in the worker that Load starts ran on the worker itself and added
+            // rows beside the UI thread. Made here, the window belongs to the UI thread by then.
+            CreateHandle();
         }
 
         // ---------------- UI  functions

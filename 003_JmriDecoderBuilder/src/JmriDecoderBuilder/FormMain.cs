@@ -44,7 +44,7 @@ namespace JmriDecoderBuilder
             InitializeComponent();
             _setProgBarLoadingValue = new SetProgBarValueHandler(SetProgBarLoadingValue);
             _setUiLoadingModeDelegate = new SetBoolHandler(SetUiLoadingMode);
-            _addJmriVarCtrlDelegate = new AddJmriVarCtrlHandler(AddJmriVarCtrlBuilderToFlowPanel);
+            _addJmriVarCtrlDelegate = new AddJmriVarCtrlHandler(AddJmriVarToFlowPanel);
             _threadfillUiWithJmriVariableList = null;
             _stopThead = true;
             SetUiLoadingMode(false);
@@ -126,6 +126,15 @@ namespace JmriDecoderBuilder
         private void AddJmriVarCtrlBuilderToFlowPanel(JmriVarCtrlBuilder jmriVarBuilder)
         {
             flowLayoutPan.Controls.Add(jmriVarBuilder);
+        }
+
+        /// <summary>
+        /// The worker reaches it through Invoke, so each row, fonts included, is made on the UI
+        /// thread: under Mono, fonts used by two threads at once corrupt the drawing library.
+        /// </summary>
+        private void AddJmriVarToFlowPanel(JmriVariable jmriVar)
+        {
+            AddJmriVarCtrlBuilderToFlowPanel(BuildDefaultJmriVar(jmriVar));
         }
         // ---------------- Load files
 
@@ -315,6 +324,8 @@ namespace JmriDecoderBuilder
             progBarLoading.MaximumValue = listVariables.Count;
 
             SetUiLoadingMode(true);
+            // Cleared here on the UI thread. The worker only asks this thread for each new row.
+            flowLayoutPan.Controls.Clear();
 
             _stopThead = false;
             _threadfillUiWithJmriVariableList = new Thread(new ParameterizedThreadStart(FillUiWithJmriVariableListThread));
@@ -328,8 +339,6 @@ namespace JmriDecoderBuilder
         {
             try
             {
-                flowLayoutPan.Controls.Clear();
-
                 var intProgBarCur = 0;
 
                 foreach (JmriVariable v in listVariables as List<JmriVariable>)
@@ -341,9 +350,9 @@ namespace JmriDecoderBuilder
 
                     intProgBarCur++;
 
-                    // Invoke blocks until the UI thread has added the row, so the bar never runs
-                    // ahead of the panel.
-                    this.Invoke(_addJmriVarCtrlDelegate, BuildDefaultJmriVar(v));
+                    // Invoke blocks until the UI thread has built and added the row, so the bar
+                    // never runs ahead of the panel.
+                    this.Invoke(_addJmriVarCtrlDelegate, v);
                     this.Invoke(_setProgBarLoadingValue, intProgBarCur);
                 }
 
@@ -563,7 +572,7 @@ namespace JmriDecoderBuilder
         /// <summary>
         /// Signatures used to marshal calls from the worker thread to the UI thread.
         /// </summary>
-        private delegate void AddJmriVarCtrlHandler(JmriVarCtrlBuilder control);
+        private delegate void AddJmriVarCtrlHandler(JmriVariable jmriVar);
         private delegate void SetBoolHandler(bool value);
         private delegate void SetProgBarValueHandler(int value);
     }

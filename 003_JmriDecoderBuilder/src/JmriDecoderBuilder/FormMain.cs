@@ -44,11 +44,15 @@ namespace JmriDecoderBuilder
             InitializeComponent();
             _setProgBarLoadingValue = new SetProgBarValueHandler(SetProgBarLoadingValue);
             _setUiLoadingModeDelegate = new SetBoolHandler(SetUiLoadingMode);
-            _addJmriVarCtrlDelegate = new AddJmriVarCtrlHandler(AddJmriVarCtrlBuilderToFlowPanel);
+            _addJmriVarCtrlDelegate = new AddJmriVarCtrlHandler(AddJmriVarToFlowPanel);
             _threadfillUiWithJmriVariableList = null;
             _stopThead = true;
             SetUiLoadingMode(false);
             DccButtonCylinderSkinApplier.Instance.SetSkinsOnForm(this);
+            // Mono raises Load while it is still making the window, before the form knows its
+            // thread, so Invoke in the worker that Load starts ran on the worker itself and added
+            // rows beside the UI thread. Made here, the window belongs to the UI thread by then.
+            CreateHandle();
         }
 
         // ---------------- UI  functions
@@ -123,6 +127,15 @@ namespace JmriDecoderBuilder
         {
             flowLayoutPan.Controls.Add(jmriVarBuilder);
         }
+
+        /// <summary>
+        /// The worker reaches it through Invoke, so each row, fonts included, is made on the UI
+        /// thread: under Mono, fonts used by two threads at once corrupt the drawing library.
+        /// </summary>
+        private void AddJmriVarToFlowPanel(JmriVariable jmriVar)
+        {
+            AddJmriVarCtrlBuilderToFlowPanel(BuildDefaultJmriVar(jmriVar));
+        }
         // ---------------- Load files
 
         private Boolean CheckXmlFileJmriBuilder(string filePath)
@@ -175,6 +188,12 @@ namespace JmriDecoderBuilder
             if (dccDecoder.FirstCvForSpeedTable != -1)
             {
                 numBxFirstCvSpeedTable.Text = dccDecoder.FirstCvForSpeedTable.ToString();
+            }
+
+            // -9999 means the file gives no model code (lowVersionID), so the box stays empty.
+            if (dccDecoder.VersionLowID != -9999)
+            {
+                numBxDecoderModelCode.Text = dccDecoder.VersionLowID.ToString();
             }
 
             if (dccDecoder.ListModels.Count > 0)
@@ -305,6 +324,8 @@ namespace JmriDecoderBuilder
             progBarLoading.MaximumValue = listVariables.Count;
 
             SetUiLoadingMode(true);
+            // Cleared here on the UI thread. The worker only asks this thread for each new row.
+            flowLayoutPan.Controls.Clear();
 
             _stopThead = false;
             _threadfillUiWithJmriVariableList = new Thread(new ParameterizedThreadStart(FillUiWithJmriVariableListThread));
@@ -318,8 +339,6 @@ namespace JmriDecoderBuilder
         {
             try
             {
-                flowLayoutPan.Controls.Clear();
-
                 var intProgBarCur = 0;
 
                 foreach (JmriVariable v in listVariables as List<JmriVariable>)
@@ -331,9 +350,9 @@ namespace JmriDecoderBuilder
 
                     intProgBarCur++;
 
-                    // Invoke blocks until the UI thread has added the row, so the bar never runs
-                    // ahead of the panel.
-                    this.Invoke(_addJmriVarCtrlDelegate, BuildDefaultJmriVar(v));
+                    // Invoke blocks until the UI thread has built and added the row, so the bar
+                    // never runs ahead of the panel.
+                    this.Invoke(_addJmriVarCtrlDelegate, v);
                     this.Invoke(_setProgBarLoadingValue, intProgBarCur);
                 }
 
@@ -525,6 +544,8 @@ namespace JmriDecoderBuilder
         private void btnRemoveJmriVar_Click(object sender, EventArgs e)
         {
             FormRemove formRemove = new FormRemove();
+            // Panel index of each line of the dialog, which skips the rows with no address.
+            List<int> listRowIndices = new List<int>();
 
             for (int i = 0; i < flowLayoutPan.Controls.Count; i++)
             {
@@ -533,6 +554,7 @@ namespace JmriDecoderBuilder
                 if (cv != -1)
                 {
                     formRemove.AddCV(cv);
+                    listRowIndices.Add(i);
                 }
             }
 
@@ -542,7 +564,7 @@ namespace JmriDecoderBuilder
                 // shifting.
                 for (int i = formRemove.ListSelectedIndices.Count - 1; i >= 0; i--)
                 {
-                    flowLayoutPan.Controls.RemoveAt(formRemove.ListSelectedIndices[i]);
+                    flowLayoutPan.Controls.RemoveAt(listRowIndices[formRemove.ListSelectedIndices[i]]);
                 }
             }
         }
@@ -550,7 +572,7 @@ namespace JmriDecoderBuilder
         /// <summary>
         /// Signatures used to marshal calls from the worker thread to the UI thread.
         /// </summary>
-        private delegate void AddJmriVarCtrlHandler(JmriVarCtrlBuilder control);
+        private delegate void AddJmriVarCtrlHandler(JmriVariable jmriVar);
         private delegate void SetBoolHandler(bool value);
         private delegate void SetProgBarValueHandler(int value);
     }

@@ -404,11 +404,13 @@ namespace DccCenter
                 }
 
                 lRet = _sprogDevice.WriteCV(_iPrimaryIndex.Value, dccAction.PiAddress.Value);
-                // A failed PI write is logged but does not stop the SI write. When both are
-                // written, the SI result is the one returned.
+                // A failed PI write is logged and its code is returned without writing the SI.
+                // When both are written, the SI result is the one returned.
                 HandleReturnedErrorCode(lRet,
                     string.Format(App.Tr("sprogLogDownloadPiSuccess"), dccAction.PiAddress.Value),
                     string.Format(App.Tr("sprogLogDownloadPiError"), dccAction.PiAddress.Value)); 
+                if (lRet != 0)
+                    return lRet;
 
                 if(dccAction.SiAddress.HasValue)
                 {
@@ -494,7 +496,7 @@ namespace DccCenter
         /// <param name="eType"></param>
         private void LogAddMsg(string message, LogMsgType eType)
         {
-            System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke( _logAddMsgDelegate, new object [] { message, eType });
+            Application.Current.Dispatcher.Invoke( _logAddMsgDelegate, new object [] { message, eType });
         }
 
         /// <summary>
@@ -512,7 +514,7 @@ namespace DccCenter
         /// <param name="value"></param>
         private void SetProgressBarValue(int value)
         {
-            System.Windows.Threading.Dispatcher.CurrentDispatcher.Invoke( _setProgBarValueDelegate, new object[] { value } );
+            Application.Current.Dispatcher.Invoke( _setProgBarValueDelegate, new object[] { value } );
         }
 
         /// <summary>

@@ -167,6 +167,10 @@ namespace DccCenter
         public void OpenPanel()
         {
             InitModelSelectionComboBox(_uiMainForm.CurrentDecoderType);
+            if (_uiMainForm.CurrentDecoderType.ListModels.Count == 0)
+            {
+                return;
+            }
             if (cbBxModelSelection.Enabled)
             {
                 // Items.Clear resets the selection to -1, so this always raises

@@ -24,6 +24,7 @@ namespace DccCenter.Domain
         private Dictionary<string, bool[]> _relayProfils;
         private X440 _relayBoard;
         private Thread _threadActivateRelays;
+        private readonly object _relayBoardLock = new object();
 
 
         #region CONSTRUCTOR
@@ -85,24 +86,27 @@ namespace DccCenter.Domain
         /// </summary>
         private void ActivateProgTrackThread(object objActivate)
         {
-            bool activate = (bool)objActivate;
+            lock (_relayBoardLock)
+            {
+                bool activate = IsTrackOnProgrammationMode;
 
-            try
-            {
-                _relayBoard.Init();
-                ApplyRelayProfil(activate ? PROFIL_ON : PROFIL_OFF);
-                _relayBoard.Close();
-            }
-            catch (Exception ex)
-            {
-                _logMainUI.AddLogError(new Exception(App.Tr("progTrackRelayBoardImpossibleToggle"), ex));
+                try
+                {
+                    _relayBoard.Init();
+                    ApplyRelayProfil(activate ? PROFIL_ON : PROFIL_OFF);
+                    _relayBoard.Close();
+                }
+                catch (Exception ex)
+                {
+                    _logMainUI.AddLogError(new Exception(App.Tr("progTrackRelayBoardImpossibleToggle"), ex));
+                }
             }
         }
 
 
         /// <summary>
         /// The mode flag is set before the relays switch and stays set even if switching fails.
-        /// Each call starts a new thread, so quick toggles can run on the board at the same time.
+        /// Each call starts a new thread; the threads take turns on the board and apply the latest mode.
         /// </summary>
         public void ActivateProgTrack(bool activate)
         {

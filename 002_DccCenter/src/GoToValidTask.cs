@@ -29,13 +29,13 @@ namespace DccCenter
     }
 
     /// <summary>
-    /// Accepts targets from 1 to SequenceTaskMaxNumber - 1; e.g. with 5 tasks, 1 to 4 pass and
+    /// Accepts targets from 1 to SequenceTaskMaxNumber; e.g. with 5 tasks, 1 to 5 pass and
     /// anything else fails without jumping.
     /// </summary>
     public override PerformTaskReturn PerformTask(IPerformTaskContext context)
     {
       // Sanity check
-      if (ParamValidationTaskNumberToGo >= 1 && ParamValidationTaskNumberToGo < context.SequenceTaskMaxNumber)
+      if (ParamValidationTaskNumberToGo >= 1 && ParamValidationTaskNumberToGo <= context.SequenceTaskMaxNumber)
       {
         // Target 3 sets next index 2.
         context.SequenceNextTaskNumber = ParamValidationTaskNumberToGo - 1;      // 0 based task numbering

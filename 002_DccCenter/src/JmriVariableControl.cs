@@ -394,10 +394,10 @@ namespace DccCenter
                     // Detach event before setting value check or not to avoid multiple calls
                     item.CheckedChanged -= chkBx_CheckedChanged;
 
-                    // The greedy walk needs the list ordered from the largest weight down. Example
+                    // Each box is checked when its own bit is set in the value. Example
                     // with weights 128, 4, 1 and value 133: 128 is checked (5 left), then 4 (1
                     // left), then 1 (0 left).
-                    if (iValue >= (int)item.Tag)
+                    if ((iValue & (int)item.Tag) != 0)
                     {
                         item.Checked = true;
                         iValue -= (int)item.Tag;

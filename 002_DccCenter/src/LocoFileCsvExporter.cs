@@ -37,8 +37,8 @@ namespace DccCenter
       htmlFile.Add("Constructeur" + CSV_SEP + locoFile.LocomotiveManufacturer);
       htmlFile.Add("Propriétaire" + CSV_SEP + locoFile.LocomotiveOwner);
       htmlFile.Add("Auteur fiche" + CSV_SEP + locoFile.Author);
-      // CRLF in the comment becomes a space so the comment stays in a single row.
-      htmlFile.Add("Commentaire" + CSV_SEP + locoFile.Comment.Replace("\r\n", " "));
+      // Each line break in the comment (CRLF, CR or LF) becomes a space so the comment stays in a single row.
+      htmlFile.Add("Commentaire" + CSV_SEP + locoFile.Comment.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' '));
       htmlFile.Add("Image" + CSV_SEP + locoFile.ImageFileName);
       htmlFile.Add("Date création" + CSV_SEP + locoFile.CreationDate);
       htmlFile.Add("Fabricant décodeur" + CSV_SEP + locoFile.DccDecoderManufacturer);

@@ -31,6 +31,7 @@ namespace DccSuite.Tests.DccCenter
 		[Fact]
 		public void CsvExportWritesTheFieldsThenOneRowPerCv()
 		{
+			_loco.Comment = "Record\n1955";	// a bare line feed does not break the comment's row
 			new global::DccCenter.LocoFileCsvExporter().ExportLocoFile(_loco, _folder);
 
 			string[] lines = File.ReadAllLines(_folder + @"\BB 9004.csv");

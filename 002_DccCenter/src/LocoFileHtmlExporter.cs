@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.IO;
+using System.Net;
 using System.Text;
 using LibDccDomain;
 
@@ -52,6 +53,10 @@ namespace DccCenter
     {
       return str.Replace("\r\n", "<!--br--> ");
     }
+    private string Html(object value)
+    {
+      return WebUtility.HtmlEncode(Convert.ToString(value));
+    }
     /// <summary>
     /// Export the LocoFile in HTML file format.
     /// Create the folder if needed.
@@ -63,27 +68,27 @@ namespace DccCenter
       List<string> htmlFile = new List<string>();
       AddHtmlHeader(htmlFile);
       // Each field is one line ending in <br>. Only the comment goes through ConvertStringToHtml.
-      htmlFile.Add(NAME_BEGIN + locoFile.Name + NAME_END + "<br>");
-      htmlFile.Add(LOCO_TYPE + locoFile.LocomotiveType + "<br>");
-      htmlFile.Add(LOCO_TIME + locoFile.LocomotiveTime + "<br>");
-      htmlFile.Add(LOCO_SPEED + locoFile.LocomotiveMaxSpeed + "<br>");
-      htmlFile.Add(LOCO_MFG + locoFile.LocomotiveManufacturer + "<br>");
-      htmlFile.Add(LOCO_OWNER + locoFile.LocomotiveOwner + "<br>");
-      htmlFile.Add(AUTHOR + locoFile.Author + "<br>");
-      htmlFile.Add(COMMENT + ConvertStringToHtml(locoFile.Comment) + "<br>");
-      htmlFile.Add(IMAGE + locoFile.ImageFileName + "<br>");
-      htmlFile.Add(CREATION_DATE + locoFile.CreationDate + "<br>");
+      htmlFile.Add(NAME_BEGIN + Html(locoFile.Name) + NAME_END + "<br>");
+      htmlFile.Add(LOCO_TYPE + Html(locoFile.LocomotiveType) + "<br>");
+      htmlFile.Add(LOCO_TIME + Html(locoFile.LocomotiveTime) + "<br>");
+      htmlFile.Add(LOCO_SPEED + Html(locoFile.LocomotiveMaxSpeed) + "<br>");
+      htmlFile.Add(LOCO_MFG + Html(locoFile.LocomotiveManufacturer) + "<br>");
+      htmlFile.Add(LOCO_OWNER + Html(locoFile.LocomotiveOwner) + "<br>");
+      htmlFile.Add(AUTHOR + Html(locoFile.Author) + "<br>");
+      htmlFile.Add(COMMENT + ConvertStringToHtml(Html(locoFile.Comment)) + "<br>");
+      htmlFile.Add(IMAGE + Html(locoFile.ImageFileName) + "<br>");
+      htmlFile.Add(CREATION_DATE + Html(locoFile.CreationDate) + "<br>");
       htmlFile.Add("<br>");
       htmlFile.Add(DECODER_TITLE);
-      htmlFile.Add(DECODER_PRODUCER + locoFile.DccDecoderManufacturer + "<br>");
-      htmlFile.Add(DECODER_NAME + locoFile.DccDecoderFamilyName + "<br>");
-      htmlFile.Add(DECODER_ADDRESS + locoFile.CalculatedStringIdFromCvList + "<br>");
+      htmlFile.Add(DECODER_PRODUCER + Html(locoFile.DccDecoderManufacturer) + "<br>");
+      htmlFile.Add(DECODER_NAME + Html(locoFile.DccDecoderFamilyName) + "<br>");
+      htmlFile.Add(DECODER_ADDRESS + Html(locoFile.CalculatedStringIdFromCvList) + "<br>");
       htmlFile.Add(CV_LIST + "<br>");
       foreach (DccAction action in locoFile.DccActionsList)
       {
         // The argument order gives address, separator, value, e.g. "address : value<br>". CVs keep
         // their list order.
-        htmlFile.Add(String.Format("{0}{2}{1}<br>", action.CvAddressFull, action.CvValue, CV_SEP));
+        htmlFile.Add(String.Format("{0}{2}{1}<br>", Html(action.CvAddressFull), Html(action.CvValue), CV_SEP));
       }
       AddHtmlFooter(htmlFile);
 

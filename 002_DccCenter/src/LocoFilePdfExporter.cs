@@ -297,10 +297,10 @@ namespace DccCenter
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 236));
 
       // loco comment (in dedicated rectangle because of potential of endless text
-      XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, page.Width - X_TAB_DESC_LOCO - 200, 80);
-      // The comment can be long, so XTextFormatter wraps it in an 80-high box. The box ends 200
-      // short of the right edge, clear of the image. Its top at 242 puts the first line near the
-      // label's baseline at 252.
+      XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, page.Width - X_TAB_DESC_LOCO - 200, 300 - font_xxlarge_Title.Size - 242);
+      // The comment can be long, so XTextFormatter wraps it in a box that stops above the decoder
+      // heading. The box ends 200 short of the right edge, clear of the image. Its top at 242 puts
+      // the first line near the label's baseline at 252.
       tf.DrawString(locoFile.Comment, font_Loco_Desc, PdfSharp.Drawing.XBrushes.Black, rectComment,
         PdfSharp.Drawing.XStringFormats.TopLeft);
 
@@ -342,6 +342,7 @@ namespace DccCenter
       // rewrapped and reach the caller as thrown.
       if (!Directory.Exists(folderPath)) Directory.CreateDirectory(folderPath);
       doc.Save(folderPath + @"\" + DALJmriLocoFile.CreateLocoFileFileName(locoFile) + FILE_EXT);
+      if (locoImage != null) locoImage.Dispose();
     }
 
     public string SaveFileDialogFilter { get { return "PDF|*.pdf"; } }

@@ -258,6 +258,7 @@ namespace DccCenter {
     private void dccListBoxManufacturer_SelectedIndexChanged(object sender, EventArgs e) {
       if (this.dccListBoxManufacturer.SelectedItem != null) {
         _strSelectedProducer = this.dccListBoxManufacturer.SelectedItem.ToString();
+        _selectedDecoderJmri = null;
 
         // fill decoder list
         this.FillListBoxWithDecoderNames(_dicDccDecoderGrouped[_strSelectedProducer]);
@@ -268,10 +269,12 @@ namespace DccCenter {
       if (_selectedDecoderJmri != null) {
         if (this.chkBxKeepCvList.Checked) {
           // display warning
-          new DialogBox(Resources.dlgPanelDecoderSelectionWarningTitle,
+          if (new DialogBox(Resources.dlgPanelDecoderSelectionWarningTitle,
               Resources.dlgPanelDecoderSelectionWarningTxt,
               DialogBoxButtons.OkCancel,
-              DialogBoxIcon.Warning).ShowDialog();
+              DialogBoxIcon.Warning).ShowDialog() != DialogResult.OK) {
+            return;
+          }
         }
         // apply to main form
         this.SetSelectedDecoderToMainForm(_selectedDecoderJmri);

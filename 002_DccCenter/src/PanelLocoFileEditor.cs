@@ -43,9 +43,9 @@ namespace DccCenter {
       if (saveFileDlg.ShowDialog() != DialogResult.Cancel) {
         Dictionary<int, int> cvList = new Dictionary<int, int>();
         foreach (DccAction da in _uiMainForm.GetCurrentDccActionList()) {
-          // Only actions without a PiAddress are exported. Dictionary.Add throws if two of them
-          // share a CvAddress.
-          if (!(da.PiAddress.HasValue)) { cvList.Add(da.CvAddress, da.CvValue); }
+          // Only actions without a PiAddress are exported. If two of them share a CvAddress, the
+          // later one's value is kept.
+          if (!(da.PiAddress.HasValue)) { cvList[da.CvAddress] = da.CvValue; }
         }
         if (!new DALJmriDecoderData().WriteFile(cvList, saveFileDlg.FileName)) {
           new DialogBox(Properties.Resources.dlgDccFileEditorExportJmriErrTitle, Properties.Resources.dlgDccFileEditorExportJmriErrTxt,

@@ -58,6 +58,8 @@ namespace DccCenter
             else
             {
                 _bDccDecodersLoadingDone = true;
+                btnLoadDccFile.Enabled = true;
+                btnDccFileIdentification.Enabled = true;
             }
 
             locoFileListView.ClearAll();
@@ -465,7 +467,11 @@ namespace DccCenter
                 {
                     // File.Copy in ImportLocoFile throws when a file of that name already exists
                     // in the library folder, which leads to the dialog below.
-                    addedLocoFiles.Add(ImportLocoFile(strFilePath));
+                    LocoFile importedLocoFile = ImportLocoFile(strFilePath);
+                    if (importedLocoFile != null)
+                    {
+                        addedLocoFiles.Add(importedLocoFile);
+                    }
                 }
                 catch (Exception)
                 {

@@ -399,7 +399,9 @@ namespace DccCenter.UI.Panels
                     {
                         if(!Path.GetExtension(path).Equals(ACCEPTED_DROP_EXT, StringComparison.CurrentCultureIgnoreCase))
                             continue;
-                        ListLocoFiles.Add(new LocoFileInListView(ImportLocoFile(path)));
+                        LocoFile importedLocoFile = ImportLocoFile(path);
+                        if (importedLocoFile != null)
+                            ListLocoFiles.Add(new LocoFileInListView(importedLocoFile));
                     }
                     catch (Exception)
                     {

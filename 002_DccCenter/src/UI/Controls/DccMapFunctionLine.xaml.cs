@@ -40,10 +40,13 @@ namespace DccCenter.UI.Controls
                     iChkBxValue = _dicCheckBoxValue[chkCtrl];
                     if (value >= iChkBxValue)
                     {
-                        // Boxes are only checked here, never cleared, so leftover checks from an
-                        // earlier value stay set.
+                        // Boxes whose weight fits are checked; the others are cleared.
                         chkCtrl.IsChecked = true;
                         value -= iChkBxValue;
+                    }
+                    else
+                    {
+                        chkCtrl.IsChecked = false;
                     }
                 }
             }

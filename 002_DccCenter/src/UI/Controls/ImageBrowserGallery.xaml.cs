@@ -16,7 +16,7 @@ namespace DccCenter.UI.Controls
     {
         /// <summary>
         /// Background loader that scans ImagesFolder; only one is tracked, and InitImagesList
-        /// replaces it without stopping the previous one.
+        /// stops the previous one before replacing it.
         /// </summary>
         private Thread _threadLoadImageFromFolder;
         /// <summary>
@@ -107,7 +107,18 @@ namespace DccCenter.UI.Controls
             {
                 // AllDirectories includes subfolders, so the gallery can show files whose names
                 // collide with ones at the top level.
-                strFoundFiles = System.IO.Directory.GetFiles(ImagesFolder, sFilter, System.IO.SearchOption.AllDirectories);
+                try
+                {
+                    strFoundFiles = System.IO.Directory.GetFiles(ImagesFolder, sFilter, System.IO.SearchOption.AllDirectories);
+                }
+                catch (UnauthorizedAccessException)
+                {
+                    continue;
+                }
+                catch (IOException)
+                {
+                    continue;
+                }
                 if (strFoundFiles != null)
                     l.AddRange(strFoundFiles);
             }
@@ -207,6 +218,7 @@ namespace DccCenter.UI.Controls
         public void InitImagesList()
         {
             scrollViewer.ScrollToTop();
+            StopImageLoading();
             ClearAllImages();
 
             // An empty folder leaves the gallery empty, without even the extra buttons.

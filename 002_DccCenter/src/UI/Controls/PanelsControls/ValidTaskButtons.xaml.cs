@@ -48,10 +48,11 @@ namespace DccCenter.UI.Controls.PanelsControls
 
         /// <summary>
         /// The Grid, the Image and the TextBlock all route MouseDown here, and MouseDown bubbles,
-        /// so one press on the image or text may raise Click more than once.
+        /// so the event is marked handled and one press raises Click only once.
         /// </summary>
         private void Control_MouseDown(object sender, MouseButtonEventArgs e)
         {
+            e.Handled = true;
             if (Click != null)
                 Click(this, EventArgs.Empty);
         }

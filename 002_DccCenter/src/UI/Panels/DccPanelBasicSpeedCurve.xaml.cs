@@ -167,6 +167,10 @@ namespace DccCenter.UI.Panels
 
         private void SliderStepInterval_ValueChanged(object sender, RoutedPropertyChangedEventArgs<double> e)
         {
+            if (!this.numBxStepCoef.Value.HasValue)
+            {
+                return;
+            }
             // Detaching stops the Text writes from raising ValidValueChanged, which would push the
             // values back into the sliders and loop. Both handlers are attached again afterwards.
             this.numBxTotalAccelerationTime.ValidValueChanged -= new EventHandler(this.NumBxTotalTime_ValidValueChanged);
@@ -180,6 +184,10 @@ namespace DccCenter.UI.Panels
 
         private void NumBxTotalTime_ValidValueChanged(object sender, EventArgs e)
         {
+            if (!this.numBxStepCoef.Value.HasValue)
+            {
+                return;
+            }
             // Mirror of the slider handler: the slider writes must not re-enter
             // SliderStepInterval_ValueChanged.
             this.sliderAccelerationStepInterval.ValueChanged -= new RoutedPropertyChangedEventHandler<double>(this.SliderStepInterval_ValueChanged);

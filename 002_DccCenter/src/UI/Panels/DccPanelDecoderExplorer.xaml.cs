@@ -255,6 +255,7 @@ namespace DccCenter.UI.Panels
 
             // Unregister SPROG events
             _sprogDownloaderMainWindow.UploadDone -= sprogDownloader_UploadDone;
+            _sprogDownloaderUsedInThisPanel = false;
         }
         /// <summary>
         /// Returns the actions of controls marked Activated, the only ones to be written. Warns and

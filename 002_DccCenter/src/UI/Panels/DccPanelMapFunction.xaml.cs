@@ -202,7 +202,8 @@ namespace DccCenter.UI.Panels
                 cbBxModelSelection.SelectedIndex = 0;
 
             // Update grid content
-            BuildMapFunctionGrid(_uiMainWindow.CurrentDecoderType.ListModels[0]);
+            if (_uiMainWindow.CurrentDecoderType.ListModels.Count > 0)
+                BuildMapFunctionGrid(_uiMainWindow.CurrentDecoderType.ListModels[0]);
         }
         public void ClosePanel()
         {

@@ -7,6 +7,7 @@ using System.Windows;
 using System.Windows.Controls;
 using System.Windows.Media.Imaging;
 using System.Windows.Media.Animation;
+using System.Windows.Threading;
 using System.Diagnostics;
 using System.IO;
 using System.Windows.Input;
@@ -133,7 +134,7 @@ namespace DccCenter.UI.Panels
 			bool bThreadReadingOutputStop = false;
 
 			// Trigger the stop condition for all threads.
-			if (!this.SequenceThreadStop && this._threadSequence != null)
+			if (this._threadSequence != null && this._threadSequence.IsAlive)
 			{
 				this.SequenceThreadStop = true;
 				bSequenceThreadStop = true;
@@ -146,7 +147,8 @@ namespace DccCenter.UI.Panels
 
 			// Wait the complete thread stop before continue.
 			if (bSequenceThreadStop)
-				this._threadSequence.Join();
+				while (!this._threadSequence.Join(20))
+					this.Dispatcher.Invoke(DispatcherPriority.Background, new Action(delegate { }));
 			if (bThreadReadingOutputStop)
 				this._threadReadingOutput.Join();
 		}

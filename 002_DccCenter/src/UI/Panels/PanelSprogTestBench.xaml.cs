@@ -322,6 +322,7 @@ namespace DccCenter.UI.Panels
             StopReadingOutput();
 
             ResetSpeedUI();
+            _speedTimerSpacer.Stop();
             // Speed 0 is sent directly, not through the timer, because the timer tick could fire
             // after the panel has closed.
             SetSpeed(0);
@@ -607,7 +608,8 @@ namespace DccCenter.UI.Panels
             txtBlkCurrentSpeedSteps.Visibility = Visibility.Hidden;
 
             // The emergency command is sent directly, without the timer, so it is never delayed.
-            // It also replaces a pending debounced step only if that step has not fired yet.
+            // Any pending debounced step is cancelled first, so it cannot fire afterwards.
+            _speedTimerSpacer.Stop();
             SetSpeedEmergencyStop();
 
         }

@@ -253,9 +253,16 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 				Assert.Equal("0", list.Items[7].SubItems[2].Text);
 				list.Items[2].Selected = true;
 				var box = Ui.Find<TextBox>(dialog, "txtBxEditOutput");
-				box.Text = "1";
-				typeof(FormAssignOutputs).GetMethod("txtBxEditOutput_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
-					.Invoke(dialog, new object[] { box, new KeyEventArgs(Keys.Return) });
+				Action<string> enter = text =>
+				{
+					box.Text = text;
+					typeof(FormAssignOutputs).GetMethod("txtBxEditOutput_KeyDown", BindingFlags.NonPublic | BindingFlags.Instance)
+						.Invoke(dialog, new object[] { box, new KeyEventArgs(Keys.Return) });
+				};
+				// Text that is not a number is refused: the row keeps its empty output.
+				enter("un");
+				Assert.Equal("", list.Items[2].SubItems[3].Text);
+				enter("1");
 				Ui.Find<Button>(dialog, "btnApply").PerformClick();
 			});
 			WaitLoaded(_form);

@@ -67,9 +67,15 @@ namespace JmriDecoderBuilder {
 			if (listViewJmriVariable.SelectedItems.Count == 0) return;
 			int iIndex = listViewJmriVariable.SelectedIndices[0];
 			if (e.KeyCode == Keys.Return) {
-				// Sub-item 3 is the "Sortie" column.
-				listViewJmriVariable.SelectedItems[0].SubItems[3].Text = txtBxEditOutput.Text;
-				(listViewJmriVariable.SelectedItems[0].Tag as JmriVariable).DecoderOutput = ConvertStringToDecoderOutput (txtBxEditOutput.Text);
+				try {
+					int output = ConvertStringToDecoderOutput (txtBxEditOutput.Text);
+					(listViewJmriVariable.SelectedItems[0].Tag as JmriVariable).DecoderOutput = output;
+					// Sub-item 3 is the "Sortie" column.
+					listViewJmriVariable.SelectedItems[0].SubItems[3].Text = txtBxEditOutput.Text;
+				}
+				catch (FormatException) {
+					// Non-numeric text: the row and the variable keep their current value.
+				}
 			}
 			else if (e.KeyCode == Keys.Down && (iIndex < listViewJmriVariable.Items.Count - 1)) {
 				// MultiSelect is off, so this moves the selection, and SelectedIndexChanged then

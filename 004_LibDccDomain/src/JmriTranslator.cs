@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Text.RegularExpressions;
 using ElviMex.Utils;
 
 namespace LibDccDomain
@@ -46,9 +47,10 @@ namespace LibDccDomain
 
         private string TranslateAndReplace(string strText, string strKey)
         {
-            // Only the part of the text equal to the key is replaced; the rest keeps its original
-            // wording.
-            return strText.Replace(strKey, _dicJmriToFrench[GetFinalKey(strKey)]);
+            // Only the part of the text matching the key, ignoring case, is replaced; the rest
+            // keeps its original wording.
+            string strValue = _dicJmriToFrench[GetFinalKey(strKey)];
+            return Regex.Replace(strText, Regex.Escape(strKey), m => strValue, RegexOptions.IgnoreCase);
         }
 
         // --------------------------------------------------------------
@@ -98,7 +100,7 @@ namespace LibDccDomain
                     // E.g. for "Speed Table", removing "Speed" leaves 6 characters and removing
                     // "Speed Table" leaves 0, so the longer key wins. Because of "<=", ties go to
                     // the later key in dictionary order.
-                    iLen = text.Replace(listKeys[i], "").Length;
+                    iLen = Regex.Replace(text, Regex.Escape(listKeys[i]), "", RegexOptions.IgnoreCase).Length;
                     if (iLen <= iMinLen)
                     {
                         iMinLen = iLen;

@@ -67,6 +67,7 @@ namespace DccSuite.Tests.LibDccDomain
 		[Theory]
 		[InlineData("Speed", "Vitesse")]
 		[InlineData("Speed Table", "Table de vitesse")]         // the key covering most of the text wins
+		[InlineData("speed table", "Table de vitesse")]         // keys are found and replaced whatever their case
 		[InlineData("Sound Volume", "Volume sonore")]           // ">>" hands on to another key
 		[InlineData("Brake", "Brake")]
 		public void JmriLabelsAreTranslated(string label, string expected)

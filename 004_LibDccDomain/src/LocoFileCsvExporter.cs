@@ -37,7 +37,7 @@ namespace LibDccDomain
                 "Constructeur"+CSV_SEP+locoFile.LocomotiveManufacturer,
                 "Propriétaire"+CSV_SEP+locoFile.LocomotiveOwner,
                 "Auteur fiche"+CSV_SEP+locoFile.Author,
-                "Commentaire"+CSV_SEP+locoFile.Comment.Replace("\r\n", " "),
+                "Commentaire"+CSV_SEP+(locoFile.Comment ?? string.Empty).Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' '),
                 "Image"+CSV_SEP+locoFile.ImageFileName,
                 "Date création"+CSV_SEP+locoFile.CreationDate,
                 "Fabricant décodeur"+CSV_SEP+locoFile.DccDecoderManufacturer,

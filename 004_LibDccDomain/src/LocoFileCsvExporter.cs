@@ -51,7 +51,7 @@ namespace LibDccDomain
                     dccAction.CvValue, CSV_SEP));
             }
 
-            // Unlike the HTML exporter, this does not change the loco's FileFileName.
+            // Like the HTML exporter, this does not change the loco's FileFileName.
             string strFileName
                 = DALJmriLocoFile.CreateLocoFileFileName(locoFile) + FILE_EXT;
             string strFilePath = folderPath + @"\" + strFileName;

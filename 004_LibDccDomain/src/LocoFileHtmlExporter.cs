@@ -60,7 +60,7 @@ namespace LibDccDomain
         /// </summary>
         private string ConvertStringToHtml(string str)
         {
-            return WebUtility.HtmlEncode(str).Replace("\r\n", "<!--br--> ");
+            return (WebUtility.HtmlEncode(str) ?? string.Empty).Replace("\r\n", "<!--br--> ");
         }
 
         /// <summary>
@@ -116,11 +116,11 @@ namespace LibDccDomain
             string[] fileArray = new string[fileHtml.Count];
             fileHtml.CopyTo(fileArray);
 
-            // This overwrites the loco's FileFileName with the .htm name. RemoveLocoFile and
+            // The .htm name is kept apart from the loco's FileFileName. RemoveLocoFile and
             // SaveLocoFile both rely on that field.
-            locoFile.FileFileName
+            string htmlFileName
                 = DALJmriLocoFile.CreateLocoFileFileName(locoFile) + FILE_EXT;
-            string strFilePath = folderPath + @"\" + locoFile.FileFileName;
+            string strFilePath = folderPath + @"\" + htmlFileName;
 
             //Export to file
             try

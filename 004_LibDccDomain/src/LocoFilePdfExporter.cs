@@ -267,9 +267,9 @@ namespace LibDccDomain
             gfx.DrawString(locoFile.CreationDate, fontText, XBrushes.Black, new PointF(X_TAB_DESC_LOCO, 236));
 
             // Text aligned to LEFT
-            XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, (double)ppPdfPage.Width - X_TAB_DESC_LOCO - LOCATION_IMG_X_MARGIN_RIGHT, 80);
+            XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, (double)ppPdfPage.Width - X_TAB_DESC_LOCO - LOCATION_IMG_X_MARGIN_RIGHT, 300 - fontSubTitle.Size - 242);
             // The comment box starts at 242 so its first line sits roughly level with the
-            // "Commentaire" label. It is 80 high and ends where the photo column begins.
+            // "Commentaire" label. It stops above the decoder heading and ends where the photo column begins.
             tf.DrawString(locoFile.Comment, fontText, XBrushes.Black, rectComment, XStringFormats.TopLeft);
 
             Image img = GetImageFromFolder(locoFile);
@@ -306,6 +306,11 @@ namespace LibDccDomain
             }
 
             pdfDoc.Save(folderPath + @"\" + DALJmriLocoFile.CreateLocoFileFileName(locoFile) + ".pdf");
+
+            if (img != null)
+            {
+                img.Dispose();
+            }
         }
     }
 }

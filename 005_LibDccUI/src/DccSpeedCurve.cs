@@ -191,6 +191,8 @@ namespace LibDccUI
 					slider.Value = savePreviousValue[i];
 				}
 				
+				sliderValue.Text = slider.Value.ToString();
+
 				//add handler on slider event
 				slider.ValueChanged += new EventHandler (this.slider_ValueChanged);
 				slider.MouseEnter += new EventHandler (this.slider_MouseEnter);

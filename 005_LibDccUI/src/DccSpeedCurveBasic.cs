@@ -181,7 +181,7 @@ namespace LibDccUI
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.Name = "DccSpeedCurveBasic";
-            this.NumberOfSlider = 3;
+            this.NumberOfSlider = 2;
             this.Size = new System.Drawing.Size(300, 197);
             this.ResumeLayout(false);
 

@@ -80,7 +80,10 @@ namespace LibDccUI
             String imgName;
             try
             {
-                img = Image.FromFile(strFilePath);
+                using (Image imgFile = Image.FromFile(strFilePath))
+                {
+                    img = new Bitmap(imgFile);
+                }
                 imgName = Path.GetFileName(strFilePath);
             }
             catch (Exception ex)
@@ -100,7 +103,9 @@ namespace LibDccUI
             // wide images can be wider than the 200-pixel button.
             if (img.Height != IMG_SIZE_THUMBNAIL.Height)
             {
-                img = ResizeImage(img, IMG_SIZE_THUMBNAIL.Height);
+                Image imgOriginal = img;
+                img = ResizeImage(imgOriginal, IMG_SIZE_THUMBNAIL.Height);
+                imgOriginal.Dispose();
             }
             b.Image = img;
 
@@ -229,6 +234,10 @@ namespace LibDccUI
             {
                 b.Click -= new EventHandler(btnImg_Click);
                 b.MouseEnter -= new EventHandler(btnImg_MouseEnter);
+                if (b.Image != null)
+                {
+                    b.Image.Dispose();
+                }
             }
         }
 

@@ -77,6 +77,13 @@ namespace ElviMex.MyControls
             return this.m_skinsPackage;
         }
 
+        private bool IsNormalSkinShown()
+        {
+            return !this.m_bIsPushded
+                && !object.ReferenceEquals(this.m_skinCurrent, this.m_skinsPackage.SkinMouseOver)
+                && !object.ReferenceEquals(this.m_skinCurrent, this.m_skinsPackage.SkinMouseDown);
+        }
+
 
         #endregion
 
@@ -154,8 +161,8 @@ namespace ElviMex.MyControls
         }        
 
         /// <summary>
-        /// The normal-appearance setters write to both the pack and the current skin, so any skin
-        /// that is on screen also changes, even a hover or latched one.
+        /// The normal-appearance setters write to the pack, and also to the current skin when the
+        /// normal appearance is the one on screen. Hover, mouse-down and latched skins are left as they are.
         /// </summary>
         [System.ComponentModel.Category("Normal appearance")]
         public Color ColorUp
@@ -164,7 +171,8 @@ namespace ElviMex.MyControls
             set 
             {
                 this.m_skinsPackage.SkinNormal.Color01 = value;
-                this.m_skinCurrent.Color01 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.Color01 = value;
                 this.Invalidate(); 
             }
         }
@@ -176,7 +184,8 @@ namespace ElviMex.MyControls
             set
             {
                 this.m_skinsPackage.SkinNormal.Color02 = value;
-                this.m_skinCurrent.Color02 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.Color02 = value;
                 this.Invalidate();
             }
         }
@@ -188,7 +197,8 @@ namespace ElviMex.MyControls
             set 
             {
                 this.m_skinsPackage.SkinNormal.Color03 = value;
-                this.m_skinCurrent.Color03 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.Color03 = value;
                 this.Invalidate(); 
             }
         }
@@ -200,7 +210,8 @@ namespace ElviMex.MyControls
             set
             {
                 this.m_skinsPackage.SkinNormal.TransLvl01 = value;
-                this.m_skinCurrent.TransLvl01 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.TransLvl01 = value;
                 this.Invalidate();
             }
         }
@@ -212,7 +223,8 @@ namespace ElviMex.MyControls
             set
             {
                 this.m_skinsPackage.SkinNormal.TransLvl02 = value;
-                this.m_skinCurrent.TransLvl02 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.TransLvl02 = value;
                 this.Invalidate();
             }
         }
@@ -224,7 +236,8 @@ namespace ElviMex.MyControls
             set
             {
                 this.m_skinsPackage.SkinNormal.TransLvl03 = value;
-                this.m_skinCurrent.TransLvl03 = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.TransLvl03 = value;
                 this.Invalidate();
             }
         }
@@ -240,7 +253,8 @@ namespace ElviMex.MyControls
             set 
             {
                 this.m_skinsPackage.SkinNormal.MiddleRatio = value;
-                this.m_skinCurrent.MiddleRatio = value;
+                if (this.IsNormalSkinShown())
+                    this.m_skinCurrent.MiddleRatio = value;
                 this.Invalidate(); 
             }
         }

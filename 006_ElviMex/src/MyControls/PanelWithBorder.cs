@@ -152,8 +152,6 @@ namespace ElviMex.MyControls
             PaintImg(graph, Width - _innerMargin.Right, 0, _innerMargin.Right, _innerMargin.Top, _aimgCorners[1]);
             PaintImg(graph, 0, Height - _innerMargin.Bottom, _innerMargin.Left, _innerMargin.Bottom, _aimgCorners[2]);
             PaintImg(graph, Width - _innerMargin.Right, Height - _innerMargin.Bottom, _innerMargin.Right, _innerMargin.Bottom, _aimgCorners[3]);
-
-            graph.Dispose();
         }
         #endregion
 

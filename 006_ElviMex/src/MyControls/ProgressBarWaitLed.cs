@@ -12,6 +12,7 @@ namespace ElviMex.MyControls
         private int _iCurrentPosition;
         private int _iCyclingSleep;
         private Led.LedColors _ledColor;
+        private volatile Thread _cyclingThread;
 
         /// <summary>
         /// Constructeur
@@ -34,13 +35,26 @@ namespace ElviMex.MyControls
         {
             // The flag is checked once per step, so after Stop the thread ends within one
             // CyclingSleep period.
-            while (_bStopCycling == false)
+            while (_bStopCycling == false && _cyclingThread == Thread.CurrentThread)
             {
-                IncreasePosition();
+                try
+                {
+                    if (InvokeRequired)
+                        Invoke(new MethodInvoker(IncreasePosition));
+                    else
+                        IncreasePosition();
+                }
+                catch (System.InvalidOperationException)
+                {
+                    break;
+                }
                 System.Threading.Thread.Sleep(_iCyclingSleep);
             }
             // Resetting here makes the next Start begin by clearing the row.
-            _iCurrentPosition = 0;
+            if (_cyclingThread == Thread.CurrentThread)
+            {
+                _iCurrentPosition = 0;
+            }
         }
 
         /// <summary>
@@ -85,6 +99,8 @@ namespace ElviMex.MyControls
                 _bStopCycling = false;
                 Thread procThread = new Thread(new ThreadStart(CyclingThread));
                 procThread.Name = "Waiting Panel Cycling Animation";
+                procThread.IsBackground = true;
+                _cyclingThread = procThread;
                 procThread.Start();
             }
         }
@@ -117,6 +133,7 @@ namespace ElviMex.MyControls
         }
         protected override void Dispose(bool disposing)
         {
+            _bStopCycling = true;
             if (disposing && (components != null))
             {
                 components.Dispose();

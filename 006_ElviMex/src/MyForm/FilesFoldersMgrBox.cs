@@ -156,6 +156,7 @@ namespace ElviMex.MyForm
 
                 // Overwrites the whole file. If no entry still exists, the file ends up empty.
                 File.WriteAllLines(txtBxIgnoredItemsFilePath.Text, astrIgnoredFiles);
+                _astrIgnoredFiles = astrIgnoredFiles;
 
                 // For memory in case of "Annuler" button
                 SaveItemsListFilePath();

@@ -253,7 +253,7 @@ namespace ElviMex.Utils
 		public static List<string> GetQuareVanKeys()
 		{
 			RegistryKey key = Registry.CurrentUser.OpenSubKey(STR_PRIMARY_KEY, true);
-			string[] strKeys = key.GetSubKeyNames();
+			string[] strKeys = key == null ? new string[0] : key.GetSubKeyNames();
 			List<string> RetourKeys = new List<string>();
 
 			foreach (string strSubKey in strKeys)

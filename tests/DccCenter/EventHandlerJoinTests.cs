@@ -17,7 +17,7 @@ namespace DccSuite.Tests.DccCenter
 		public void EveryEventHandlerOfTheBuiltCodeIsSubscribedOrCalled()
 		{
 			// the files DccCenter.csproj leaves out of the build (<Compile Remove="src\A.cs;src\B.cs" />)
-			string project = File.ReadAllText(Path.Combine(DccCenterSource.Root, "002_DccCenter", "DccCenter.csproj"));
+			string project = File.ReadAllText(Path.Combine(DccCenterSource.Root, "DccCenter", "DccCenter.csproj"));
 			var removed = new HashSet<string>(DccCenterSource.Groups(project, @"Compile Remove=""([^""]+)""")
 				.SelectMany(g => g.Split(';')).Select(f => Path.GetFileName(f.Replace('\\', '/'))));
 			Dictionary<string, string> built = Directory.GetFiles(DccCenterSource.Src, "*.cs", SearchOption.AllDirectories)

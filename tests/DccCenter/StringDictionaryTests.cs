@@ -9,14 +9,14 @@ using Xunit;
 namespace DccSuite.Tests.DccCenter
 {
 	/// <summary>
-	/// The sources of 002_DccCenter, read from the repository: WPF does not run here, so the
+	/// The sources of DccCenter, read from the repository: WPF does not run here, so the
 	/// resources are checked against the code that names them.
 	/// </summary>
 	internal static class DccCenterSource
 	{
 		public static readonly XNamespace Xaml = "http://schemas.microsoft.com/winfx/2006/xaml";
 		public static readonly string Root = FindRepositoryRoot();
-		public static readonly string Src = Path.Combine(Root, "002_DccCenter", "src");
+		public static readonly string Src = Path.Combine(Root, "DccCenter", "src");
 
 		private static string FindRepositoryRoot()
 		{
@@ -52,9 +52,9 @@ namespace DccSuite.Tests.DccCenter
 		{
 			var keys = new SortedSet<string>(DccCenterSource.Groups(DccCenterSource.Code("*.cs"), @"\bTr(Format)?\(\s*""([^""]+)""", 2));
 
-			string domain = DccCenterSource.Code("*.cs", Path.Combine(DccCenterSource.Root, "004_LibDccDomain", "src"));
+			string domain = DccCenterSource.Code("*.cs", Path.Combine(DccCenterSource.Root, "LibDccDomain", "src"));
 			Match locoStatus = Regex.Match(domain, @"enum\s+LocoStatus\s*\{([^}]*)\}");
-			Assert.True(locoStatus.Success, "enum LocoStatus not found in 004_LibDccDomain");
+			Assert.True(locoStatus.Success, "enum LocoStatus not found in LibDccDomain");
 			foreach (string value in locoStatus.Groups[1].Value.Split(',').Select(v => v.Split('=')[0].Trim()).Where(v => v != ""))
 				keys.Add("locoStatus" + value);
 			return keys;

@@ -97,8 +97,8 @@ namespace ElviMex.Utils
 
 		private void SplitPathKey(string strPathKey, out string strPath, out string strNameKey)
 		{
-			int iBackSplash = strPathKey.LastIndexOf('\\');
-			if (iBackSplash == -1)
+			int iBackslash = strPathKey.LastIndexOf('\\');
+			if (iBackslash == -1)
 			{
 				//Pas de slash --> la clef est la racine du path
 				strPath    = "";
@@ -107,8 +107,8 @@ namespace ElviMex.Utils
 			else
 			{
 				//Il y a un backslash --> séparation du chemin et du nom de la clef
-				strPath    = strPathKey.Substring(0, iBackSplash);
-				strNameKey = strPathKey.Substring(iBackSplash + 1);
+				strPath    = strPathKey.Substring(0, iBackslash);
+				strNameKey = strPathKey.Substring(iBackslash + 1);
 			}
 		}
 
@@ -134,8 +134,8 @@ namespace ElviMex.Utils
 			string strNameKey;
 			SplitPathKey(strPathKey, out strPath, out strNameKey);
 
-			RegistryKey regLocalMach = Registry.CurrentUser;
-			RegistryKey regKey = regLocalMach.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
+			RegistryKey regCurrentUser = Registry.CurrentUser;
+			RegistryKey regKey = regCurrentUser.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
 
 			if (regKey == null)
 			{
@@ -154,7 +154,7 @@ namespace ElviMex.Utils
 				regKey.Close();
 			}
 
-			regLocalMach.Close();
+			regCurrentUser.Close();
 		
 			return bRetour;
 		}
@@ -169,18 +169,18 @@ namespace ElviMex.Utils
 			string strNameKey;
 			SplitPathKey(strPathKey, out strPath, out strNameKey);
 
-			RegistryKey regLocalMach = Registry.CurrentUser;
-			RegistryKey regKey       = regLocalMach.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
+			RegistryKey regCurrentUser = Registry.CurrentUser;
+			RegistryKey regKey       = regCurrentUser.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
 
 			if (regKey == null)
 			{
-				regLocalMach.CreateSubKey(_strPrimaryKey + _strAppNameKey + strPath);
-				regKey = regLocalMach.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
+				regCurrentUser.CreateSubKey(_strPrimaryKey + _strAppNameKey + strPath);
+				regKey = regCurrentUser.OpenSubKey(_strPrimaryKey + _strAppNameKey + strPath, true);
 			}
 			//Ouverture de la clef ok --> Ecriture de la valeur
 			regKey.SetValue(strNameKey, objValue);
 
-			regLocalMach.Close();
+			regCurrentUser.Close();
 		}
 
 		/*********************************************************************

@@ -294,23 +294,23 @@ namespace LibDccDomain
             }
             else
             {
-                foreach (XmlNode xmlRestCV in xmlResets.SelectNodes("factReset"))
+                foreach (XmlNode xmlFactReset in xmlResets.SelectNodes("factReset"))
                 {
                     // No "Full CV type : PI or SI defined for factReset item
-                    JmriFactReset factReset = new JmriFactReset(GetAttributeSafelyInt(xmlRestCV, XML_ATT_RESET_CV, 0, strFilePath),
-                        GetAttributeSafelyInt(xmlRestCV, XML_ATT_RESET_DEF, 0, strFilePath));
-                    factReset.Label = GetAttributeSafely(xmlRestCV, "label");
+                    JmriFactReset factReset = new JmriFactReset(GetAttributeSafelyInt(xmlFactReset, XML_ATT_RESET_CV, 0, strFilePath),
+                        GetAttributeSafelyInt(xmlFactReset, XML_ATT_RESET_DEF, 0, strFilePath));
+                    factReset.Label = GetAttributeSafely(xmlFactReset, "label");
                     newDccDecoder.ListFactoryResets.Add(factReset);
                 }
-                foreach (XmlNode xmlIndexes in xmlResets.SelectNodes("ifactReset"))
+                foreach (XmlNode xmlIndexedFactReset in xmlResets.SelectNodes("ifactReset"))
                 {
                     // For ifactReset, a missing PI or SI gives -1, and a missing CV or default
                     // gives 0.
-                    JmriFactReset factReset = new JmriFactReset(GetAttributeSafelyInt(xmlIndexes, "CV", 0, strFilePath),  // No CA or CA type for variable
-                        GetAttributeSafelyInt(xmlIndexes, "PI", -1, strFilePath),
-                        GetAttributeSafelyInt(xmlIndexes, "SI", -1, strFilePath),
-                        GetAttributeSafelyInt(xmlIndexes, "default", 0, strFilePath));
-                    factReset.Label = GetAttributeSafely(xmlIndexes, "label");
+                    JmriFactReset factReset = new JmriFactReset(GetAttributeSafelyInt(xmlIndexedFactReset, "CV", 0, strFilePath),  // No CA or CA type for variable
+                        GetAttributeSafelyInt(xmlIndexedFactReset, "PI", -1, strFilePath),
+                        GetAttributeSafelyInt(xmlIndexedFactReset, "SI", -1, strFilePath),
+                        GetAttributeSafelyInt(xmlIndexedFactReset, "default", 0, strFilePath));
+                    factReset.Label = GetAttributeSafely(xmlIndexedFactReset, "label");
                     newDccDecoder.ListFactoryResets.Add(factReset);
                 }
             }
@@ -581,26 +581,26 @@ namespace LibDccDomain
         /// <returns>The function name, or null if the label has none</returns>
         private string GetFunctionNameSafely(string strVarLabel, XmlNode xmlNode, string strFilePath)
         {
-            string[] strFunctionNameStep1_2;
+            string[] astrLabelWords;
 
-            strFunctionNameStep1_2 = strVarLabel.Split(' ');
+            astrLabelWords = strVarLabel.Split(' ');
 
-            string strParentStep1 = null;
-            int iPosStep1 = 0;
-            while (iPosStep1 < strFunctionNameStep1_2.Length && strParentStep1 == null)
+            string strFunctionMarker = null;
+            int iWordIndex = 0;
+            while (iWordIndex < astrLabelWords.Length && strFunctionMarker == null)
             {
-                if (strFunctionNameStep1_2[iPosStep1].Contains("F"))
-                    strParentStep1 = "F";
+                if (astrLabelWords[iWordIndex].Contains("F"))
+                    strFunctionMarker = "F";
                 else
-                if (strFunctionNameStep1_2[iPosStep1].Contains("Function"))
-                    strParentStep1 = "Function";
+                if (astrLabelWords[iWordIndex].Contains("Function"))
+                    strFunctionMarker = "Function";
                 else
-                    iPosStep1++;
+                    iWordIndex++;
             }
-            if (strParentStep1 == null)
+            if (strFunctionMarker == null)
                 return null;
 
-            string strFuncName = strFunctionNameStep1_2[iPosStep1];
+            string strFuncName = astrLabelWords[iWordIndex];
             foreach (string strKey in _dicFunctionLabel.Keys)
             {
                 strFuncName = strFuncName.Replace(strKey, _dicFunctionLabel[strKey]);

@@ -67,9 +67,9 @@ namespace LibDccDomain
                 string[] strFileContent = new String[dicCvValues.Count + 1];
                 strFileContent[0] = UI_HEADER_FILE;
                 int i = 1;
-                foreach (int strCV in dicCvValues.Keys)
+                foreach (int iCV in dicCvValues.Keys)
                 {
-                    strFileContent[i++] = String.Format("CV{0}={1}", strCV, dicCvValues[strCV]);
+                    strFileContent[i++] = String.Format("CV{0}={1}", iCV, dicCvValues[iCV]);
                 }
 
                 // Write this array into file - This will create new file if not exist..

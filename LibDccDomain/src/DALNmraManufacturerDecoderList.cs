@@ -37,11 +37,11 @@ namespace LibDccDomain
                 if (strLine.Length == 0 || strLine[0] == ';' || !strLine.Contains(":"))
                     continue;
 
-                int iIndexSemicolon = strLine.IndexOf(":");
+                int iIndexColon = strLine.IndexOf(":");
                 int iMfgId = 0;
-                if (int.TryParse(strLine.Substring(0, iIndexSemicolon), out iMfgId))
+                if (int.TryParse(strLine.Substring(0, iIndexColon), out iMfgId))
                 {
-                    string[] astrNameCountry = strLine.Substring(iIndexSemicolon + 1).Split(':');
+                    string[] astrNameCountry = strLine.Substring(iIndexColon + 1).Split(':');
                     _listMfg.Add(new NmraManufacturer { Code = iMfgId, Name = astrNameCountry[0],
                         Country = astrNameCountry.Length > 1 ? astrNameCountry[1] : "" });
                 }

@@ -59,10 +59,10 @@ namespace LibDccDomain
 
         public void LoadDictionaryFromFile(string strFilePath)
         {
-            string strDefLang;
+            string strFileVersion;
 
-            // The language reported by the file is read but not kept.
-            _dicJmriToFrench = DALJmriTranslator.LoadDictionaryFromFile(strFilePath, out strDefLang);
+            // The version reported by the file is read but not kept.
+            _dicJmriToFrench = DALJmriTranslator.LoadDictionaryFromFile(strFilePath, out strFileVersion);
         }
 
         public string Translate(string text)

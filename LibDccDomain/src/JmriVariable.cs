@@ -71,18 +71,18 @@ namespace LibDccDomain
         {
             // Dotted address that omits unset indices. CV 257 with primary index 16 gives
             // "257.16"; adding secondary index 3 gives "257.16.3".
-            string strLabel = _iCV.ToString();
+            string strAddress = _iCV.ToString();
 
             if (_iPI != -1)
             {
-                strLabel += "." + _iPI.ToString();
+                strAddress += "." + _iPI.ToString();
             }
             if ( _iSI != -1 )
             {
-                strLabel += "." + _iSI.ToString();
+                strAddress += "." + _iSI.ToString();
             }
 
-            return strLabel;
+            return strAddress;
         }
 
         public static System.Predicate<JmriVariable> ByCvNumber(int iCvNumber)

@@ -139,13 +139,13 @@ namespace LibDccDomain
         {
             int iDccActionCounter = 0;
             // Columns share the width evenly; e.g. 600 wide with 2 columns gives 300 each.
-            float fWidthTwoColumn = (float)((double)totalWidth / _iNumColumnCvList);
+            float fWidthColumn = (float)((double)totalWidth / _iNumColumnCvList);
 
             // A first time for the first page
             for (int iColumn = 0; iColumn < _iNumColumnCvList; iColumn++)
             {
-                BuildCvColumn(locoFile, ref iDccActionCounter, new XPoint(x + (fWidthTwoColumn * iColumn), y),
-                    new XSize(fWidthTwoColumn, height), gfx);
+                BuildCvColumn(locoFile, ref iDccActionCounter, new XPoint(x + (fWidthColumn * iColumn), y),
+                    new XSize(fWidthColumn, height), gfx);
             }
 
             // We check if other columns have to be displayed
@@ -160,8 +160,8 @@ namespace LibDccDomain
 
                 for (int iColumn = 0; iColumn < _iNumColumnCvList; iColumn++)
                 {
-                    BuildCvColumn(locoFile, ref iDccActionCounter, new XPoint(x + (fWidthTwoColumn * iColumn), 0),
-                        new XSize(fWidthTwoColumn, ppPdfPage.Height), gfxThePage);
+                    BuildCvColumn(locoFile, ref iDccActionCounter, new XPoint(x + (fWidthColumn * iColumn), 0),
+                        new XSize(fWidthColumn, ppPdfPage.Height), gfxThePage);
                 }
             }
         }

@@ -11,17 +11,17 @@ namespace LibDccUI
 		protected override ButtonCylinderSkinsPack BuildSkinPack()
 		{
 			// Create first skin
-			var baseSkinArg1 = new ButtonCylinderSkin(Color.Black, Color.WhiteSmoke, Color.White, Color.Silver, 25) {
+			var baseSkin = new ButtonCylinderSkin(Color.Black, Color.WhiteSmoke, Color.White, Color.Silver, 25) {
 				TransLvl01 = 100,
 				TransLvl02 = 100,
 				TransLvl03 = 100
 			};
 
 			// Each other skin is based on the first with small modifications to produce varation from one to the next
-			ButtonCylinderSkin skinNormal = baseSkinArg1.Clone();
+			ButtonCylinderSkin skinNormal = baseSkin.Clone();
 			// Cloning gives each state its own instance, so later color edits on one skin leave
 			// the base skin and the other states unchanged.
-			ButtonCylinderSkin skinActivated = baseSkinArg1.Clone();
+			ButtonCylinderSkin skinActivated = baseSkin.Clone();
 
 			skinNormal.Color01 = Color.DarkGray;
 			skinNormal.Color03 = Color.LightGray;
@@ -44,8 +44,8 @@ namespace LibDccUI
 			skinMouseOver.TransLvl02 = 100;
 			skinMouseOver.TransLvl03 = 100;
 			skinMouseOver.MiddleRatio = 25;
-			// The pack takes the skins in this order: base, normal, activated, mouse-over.
-			return new ButtonCylinderSkinsPack(baseSkinArg1, skinNormal, skinActivated, skinMouseOver);
+			// The pack uses them as its normal, mouse-over, mouse-down and pushed skins.
+			return new ButtonCylinderSkinsPack(baseSkin, skinNormal, skinActivated, skinMouseOver);
 		}
 
 		/// <summary>

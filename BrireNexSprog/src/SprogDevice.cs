@@ -404,8 +404,7 @@ namespace BrireNex.Sprog
                 #endregion
 
                 // Create command
-                string strModeValue = Convert.ToInt32(bActivate).ToString();
-                return PortWrite(String.Format("Z {0}\r", strModeValue));
+                return PortWrite(String.Format("Z {0}\r", Convert.ToInt32(bActivate)));
             }
         }
 
@@ -996,8 +995,7 @@ namespace BrireNex.Sprog
         /// <returns></returns>
         public string CalculateHexValue()
         {
-            int iDecValue = CalculateDecValue();
-            return iDecValue.ToString("x");
+            return CalculateDecValue().ToString("x");
         }
 
         /// <summary>

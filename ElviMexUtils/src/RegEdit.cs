@@ -393,9 +393,7 @@ namespace ElviMex.Utils
 			GetKeyValue(key, out objValue, typeof(T));
 
 			ManageSpecialConversion(typeof(T), ref objValue);
-			T value = (T)objValue;
-
-			return value;
+			return (T)objValue;
 		}
 
 		/* Fonction de récupération d'une valeur dans la BdR au squelette Template avec Out */

@@ -53,11 +53,11 @@ namespace LibDccDomain
 
             // The loop reads the full file, not the trimmed copy. The version line takes part too,
             // and is only added if it holds a ';'.
-            foreach (Object strLine in astrReadFile)
+            foreach (string strLine in astrReadFile)
             {
                 // Only the first two fields count. "a;b;c" gives key "a" and value "b". A line
                 // with no ';' is skipped.
-                astrKeyValue = strLine.ToString().Split(';');
+                astrKeyValue = strLine.Split(';');
                 if (astrKeyValue.Length > 1)
                 {
                     // Add throws on a repeated key, so a file with the same key twice fails to

@@ -68,16 +68,13 @@ namespace LibDccUI
 		private int	CalculateValueFromCursorPosition()
 		{
 			Point	cursor;
-			int		r;
 			
 			cursor = this.PointToClient(Cursor.Position);
 
 			// Inverse of CalculateSliderPointY. Height 123, cursor Y 62: (123-62-10)/1.03 = 49.5,
 			// truncated to 49. Beyond the bar ends it goes out of range, and the Value setter
 			// clamps it.
-			r = ((int)(((this.Height - cursor.Y - UI_SLIDER_BAR_MARGIN_Y)) / ((this.Height - (2 * UI_SLIDER_BAR_MARGIN_Y)) / 100.0D)));
-			
-			return r;
+			return ((int)(((this.Height - cursor.Y - UI_SLIDER_BAR_MARGIN_Y)) / ((this.Height - (2 * UI_SLIDER_BAR_MARGIN_Y)) / 100.0D)));
 		}
 
 		private Point	CalculateSliderPointImagePoint()

@@ -189,7 +189,7 @@ namespace LibDccUI
             // image at height 200 gets width 200 * 800 / 600 = 266, truncated.
             Int32 resizedWidth = height * img.Size.Width / img.Size.Height;
             Bitmap b = new Bitmap(resizedWidth, height);
-            Graphics g = Graphics.FromImage((Image)b);
+            Graphics g = Graphics.FromImage(b);
 
             g.InterpolationMode = InterpolationMode.High;
             g.CompositingQuality = CompositingQuality.HighQuality;

@@ -82,7 +82,7 @@ namespace ElviMex.MyControls
 
             // Same as (value - min) * scale + margin. Example: value 50 with scale 1.8 gives 50 *
             // 1.8 + 10 = 100, the centre of a 200 px control.
-            return (int)((double)(_iValue * (dScale)) + UI_SLIDER_BAR_MARGIN_X - _iMin * dScale);
+            return (int)(_iValue * dScale + UI_SLIDER_BAR_MARGIN_X - _iMin * dScale);
         }
 
         /// <summary>

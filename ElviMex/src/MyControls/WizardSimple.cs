@@ -320,8 +320,7 @@ namespace ElviMex.MyControls
                 // The name is captured now, so renaming the control later makes lookups fall back
                 // to the error message. Registering the same control twice subscribes twice and
                 // adds a duplicate entry. The first entry's message is the one shown.
-                WizardAssociation w = new WizardAssociation(ctrl.Name, iIcon, strTitle, strText);
-                m_WizardMessage.Add(w);
+                m_WizardMessage.Add(new WizardAssociation(ctrl.Name, iIcon, strTitle, strText));
             }
         }
 

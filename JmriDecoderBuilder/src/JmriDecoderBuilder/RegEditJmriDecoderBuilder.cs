@@ -37,11 +37,7 @@ namespace JmriDecoderBuilder
             string ValueStr;
             // When the companion application has no recorded decoder folder, the current directory
             // becomes the default output folder.
-            if (_regAccessDccCenter.GetKeyValue(RegKey.DecodersJmriFolderPath, out ValueStr))
-            {
-                ValueStr = ValueStr;
-            }
-            else
+            if (!_regAccessDccCenter.GetKeyValue(RegKey.DecodersJmriFolderPath, out ValueStr))
             {
                 ValueStr = Environment.CurrentDirectory;
             }

@@ -139,12 +139,12 @@ namespace DccCenter
             {
                 // Inserting at index 1 adds one column right after the first. For example,
                 // "65;100;130;80;105;85;100" becomes "65;20;100;130;80;105;85;100".
-                List<string> cvs = _regAccess.GetKeyValue<string>(RegKey.LocoFileExplorerListViewColumnsWidth).Split(';').ToList();
-                    cvs.Insert(1, "20");   // increase wit of 'Last exported' column
+                List<string> listColumnsWidth = _regAccess.GetKeyValue<string>(RegKey.LocoFileExplorerListViewColumnsWidth).Split(';').ToList();
+                    listColumnsWidth.Insert(1, "20");   // increase wit of 'Last exported' column
                 
-                string newCvs = string.Join(";", cvs);
+                string strColumnsWidth = string.Join(";", listColumnsWidth);
 
-                _regAccess.SetKeyValue(RegKey.LocoFileExplorerListViewColumnsWidth, newCvs);
+                _regAccess.SetKeyValue(RegKey.LocoFileExplorerListViewColumnsWidth, strColumnsWidth);
             }
 
             // update registry app version
@@ -686,9 +686,9 @@ namespace DccCenter
             //-- start uploading process in thread
             _uiLogDisplay.AddLogMessage(App.Tr("sprogLogStartUpload"), LogMsgType.Information);
 
-            Thread threadDownload = new Thread(UploadFromTrainThread);
-            threadDownload.Name = "SprogDownloader Upload Process";
-            threadDownload.Start(listDccActions);
+            Thread threadUpload = new Thread(UploadFromTrainThread);
+            threadUpload.Name = "SprogDownloader Upload Process";
+            threadUpload.Start(listDccActions);
 
             _bIsProcessing = true;
             return true;

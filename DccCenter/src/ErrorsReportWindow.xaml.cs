@@ -40,11 +40,11 @@ namespace DccCenter
 			this.lblMessageError.Visibility = Visibility.Hidden;
 		}
 
-		private System.Windows.Controls.TreeViewItem CreateNodeError( string strMessage, FontWeight fontStyle, System.Windows.Media.Brush brush )
+		private System.Windows.Controls.TreeViewItem CreateNodeError( string strMessage, FontWeight fontWeight, System.Windows.Media.Brush brush )
 		{
 			System.Windows.Controls.TreeViewItem oTreeViewItem = new System.Windows.Controls.TreeViewItem( );
 			oTreeViewItem.Header = strMessage;
-			oTreeViewItem.FontWeight = fontStyle;
+			oTreeViewItem.FontWeight = fontWeight;
 			oTreeViewItem.Foreground = brush;
 			return oTreeViewItem;
 		}

@@ -26,29 +26,29 @@ namespace DccCenter
     /// <param name="folderPath"></param>
     public void ExportLocoFile(LocoFile locoFile, string folderPath)
     {
-      List<string> htmlFile = new List<string>();
+      List<string> csvLines = new List<string>();
       // First comes a header row, then one "label;value" row per loco field, then one
       // "address;value" row per CV in list order.
-      htmlFile.Add("Donnée" + CSV_SEP + "Valeur");
-      htmlFile.Add("Nom" + CSV_SEP + locoFile.Name);
-      htmlFile.Add("Type" + CSV_SEP + locoFile.LocomotiveType);
-      htmlFile.Add("Epoque" + CSV_SEP + locoFile.LocomotiveTime);
-      htmlFile.Add("Vitesse max" + CSV_SEP + locoFile.LocomotiveMaxSpeed);
-      htmlFile.Add("Constructeur" + CSV_SEP + locoFile.LocomotiveManufacturer);
-      htmlFile.Add("Propriétaire" + CSV_SEP + locoFile.LocomotiveOwner);
-      htmlFile.Add("Auteur fiche" + CSV_SEP + locoFile.Author);
+      csvLines.Add("Donnée" + CSV_SEP + "Valeur");
+      csvLines.Add("Nom" + CSV_SEP + locoFile.Name);
+      csvLines.Add("Type" + CSV_SEP + locoFile.LocomotiveType);
+      csvLines.Add("Epoque" + CSV_SEP + locoFile.LocomotiveTime);
+      csvLines.Add("Vitesse max" + CSV_SEP + locoFile.LocomotiveMaxSpeed);
+      csvLines.Add("Constructeur" + CSV_SEP + locoFile.LocomotiveManufacturer);
+      csvLines.Add("Propriétaire" + CSV_SEP + locoFile.LocomotiveOwner);
+      csvLines.Add("Auteur fiche" + CSV_SEP + locoFile.Author);
       // Each line break in the comment (CRLF, CR or LF) becomes a space so the comment stays in a single row.
-      htmlFile.Add("Commentaire" + CSV_SEP + locoFile.Comment.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' '));
-      htmlFile.Add("Image" + CSV_SEP + locoFile.ImageFileName);
-      htmlFile.Add("Date création" + CSV_SEP + locoFile.CreationDate);
-      htmlFile.Add("Fabricant décodeur" + CSV_SEP + locoFile.DccDecoderManufacturer);
-      htmlFile.Add("Famille décodeur" + CSV_SEP + locoFile.DccDecoderFamilyName);
-      htmlFile.Add("Adresse décodeur" + CSV_SEP + locoFile.CalculatedStringIdFromCvList);
+      csvLines.Add("Commentaire" + CSV_SEP + locoFile.Comment.Replace("\r\n", " ").Replace('\r', ' ').Replace('\n', ' '));
+      csvLines.Add("Image" + CSV_SEP + locoFile.ImageFileName);
+      csvLines.Add("Date création" + CSV_SEP + locoFile.CreationDate);
+      csvLines.Add("Fabricant décodeur" + CSV_SEP + locoFile.DccDecoderManufacturer);
+      csvLines.Add("Famille décodeur" + CSV_SEP + locoFile.DccDecoderFamilyName);
+      csvLines.Add("Adresse décodeur" + CSV_SEP + locoFile.CalculatedStringIdFromCvList);
 
       foreach (DccAction action in locoFile.DccActionsList)
       {
         // The ';' is written literally here and must match CSV_SEP.
-        htmlFile.Add(String.Format("{0};{1}", action.CvAddressFull, action.CvValue));
+        csvLines.Add(String.Format("{0};{1}", action.CvAddressFull, action.CvValue));
       }
       string fileName = DALJmriLocoFile.CreateLocoFileFileName(locoFile) + FILE_EXT;
       string lieu = folderPath + @"\" + fileName;
@@ -57,7 +57,7 @@ namespace DccCenter
         string directory = Path.GetDirectoryName(lieu);
         if (!Directory.Exists(directory)) Directory.CreateDirectory(directory);
 
-        File.WriteAllLines(lieu, htmlFile.ToArray(), Encoding.UTF8);
+        File.WriteAllLines(lieu, csvLines.ToArray(), Encoding.UTF8);
       }
       catch (UnauthorizedAccessException)
       {

@@ -792,9 +792,9 @@ namespace DccCenter
                 {
                     //Saving the decoders available for the next loadings
                     DecodersFastLoad decFastLoad = new DecodersFastLoad();
-                    IDALLocoFile locoFileJmri = new DALJmriLocoFile(_regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath));
+                    IDALLocoFile dalLocoFileJmri = new DALJmriLocoFile(_regAccess.GetKeyValue<string>(RegKey.LocoFileFolderPath));
                     JmriDccDecoder currDecoder = this.RetrieveDefaultDecoderFromRegistry();
-                    decFastLoad.SaveUsedDecodersList(locoFileJmri, DccDecodersList, currDecoder);
+                    decFastLoad.SaveUsedDecodersList(dalLocoFileJmri, DccDecodersList, currDecoder);
                 }
                 catch (Exception exp)
                 {

@@ -34,10 +34,10 @@ namespace DccCenter
 
         public override PerformTaskReturn PerformTask(IPerformTaskContext context)
         {
-            long lTransmitTime = context.SprogDeviceUsed.SetTestBenchFunctionAccessory(
+            long lReturn = context.SprogDeviceUsed.SetTestBenchFunctionAccessory(
                 ParamFunction.Address, ParamFunction.FunctionNumber, ParamFunction.FunctionStatus);
 
-            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lTransmitTime);
+            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lReturn);
         }
 
         public AccessoryParamTask ParamFunction

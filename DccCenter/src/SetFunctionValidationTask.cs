@@ -41,10 +41,10 @@ namespace DccCenter
 
         public override PerformTaskReturn PerformTask(IPerformTaskContext context)
         {
-            long lTransmitTime = context.SprogDeviceUsed.SetTestBenchFunction(
+            long lReturn = context.SprogDeviceUsed.SetTestBenchFunction(
                 context.SequenceSprogAddress, ParamFunction.FunctionNumber, ParamFunction.FunctionStatus);
 
-            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lTransmitTime);
+            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lReturn);
         }
 
         public FunctionParamTask ParamFunction

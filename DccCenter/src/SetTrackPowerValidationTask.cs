@@ -32,13 +32,13 @@ namespace DccCenter
 
         public override PerformTaskReturn PerformTask(IPerformTaskContext context)
         {
-            long lTransmitTime = context.SprogDeviceUsed.SetTestBenchTrackPower(
+            long lReturn = context.SprogDeviceUsed.SetTestBenchTrackPower(
                 ParamPowerState);
             // Waits one second after the power command before the result is read, which blocks the
             // calling thread for that time.
             System.Threading.Thread.Sleep(1000);
 
-            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lTransmitTime);
+            return PerformTaskReturn.CreateFromSprogTask(context.SprogDeviceUsed, lReturn);
         }
 
         public bool ParamPowerState

@@ -542,8 +542,8 @@ namespace DccCenter
         /// control, to cause the logical ScrollViewer to offset its view, such that the
         /// settings view at the given index is visible in the UI viewport.
         /// </summary>
-        /// <param name="offset">Index of the settings view that should be visible.</param>
-        private void ScrollToWithAnimation(double offset)
+        /// <param name="viewIndex">Index of the settings view that should be visible.</param>
+        private void ScrollToWithAnimation(double viewIndex)
         {
             // The scroll bar is hidden again so the user can only move between views through the
             // section buttons.
@@ -553,7 +553,7 @@ namespace DccCenter
             // divisor is 4: index 0 gives 0.0, index 2 gives 0.5 and index 4 gives 1.0. This only
             // lines up with a view's top edge while every view Border keeps the same height (560)
             // and the view count matches TOTAL_NUMBER_SETTINGS_VIEW.
-            double height = (offset / (TOTAL_NUMBER_SETTINGS_VIEW - 1));
+            double height = (viewIndex / (TOTAL_NUMBER_SETTINGS_VIEW - 1));
             var easing = new QuinticEase() { EasingMode = EasingMode.EaseInOut };
             var animOffset = new DoubleAnimation()
             {

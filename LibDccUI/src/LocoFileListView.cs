@@ -282,15 +282,15 @@ namespace LibDccUI
             base.OnColumnClick(e);
 
             // Création d'une nouvelle instance de notre comparateur personnalisée afin de réaliser le tri sur les colonnes
-            LocoFileListViewSorter setting = new LocoFileListViewSorter();
+            LocoFileListViewSorter sorter = new LocoFileListViewSorter();
             // A new sorter is created on every click, so the type check below always passes; the
             // sort column comes only from e.Column.
-            this.ListViewItemSorter = setting;
+            this.ListViewItemSorter = sorter;
             if (!(this.ListViewItemSorter is LocoFileListViewSorter)) // Si la vue n'utilisait pas le comparateur personnalisé
             {
                 return;
             }
-            setting = (LocoFileListViewSorter)this.ListViewItemSorter; // Récupère le comparateur personnalisé de la vue
+            sorter = (LocoFileListViewSorter)this.ListViewItemSorter; // Récupère le comparateur personnalisé de la vue
             // Inverse le tri
             if (this.Sorting == SortOrder.Ascending)
             {
@@ -301,7 +301,7 @@ namespace LibDccUI
                 this.Sorting = SortOrder.Ascending;
             }
             // Indique la colonne sur laquelle le tri est appliqué
-            setting.ByColumn = e.Column;
+            sorter.ByColumn = e.Column;
             // Appel la methode de tri de la classe sur la vue ListView
             this.Sort();
         }

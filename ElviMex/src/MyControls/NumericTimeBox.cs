@@ -69,9 +69,9 @@ namespace ElviMex.MyControls
         {
             try
             {
-                TextBox time = sender as TextBox;
+                TextBox txtBox = sender as TextBox;
 
-                String senderName = time.Name;
+                String senderName = txtBox.Name;
 
                 int iMax;
                 bool bin = false;
@@ -99,11 +99,11 @@ namespace ElviMex.MyControls
                     {
                         // Writing Text raises TextChanged, which runs txtBx_ValueChanged and so
                         // raises ValueChanged.
-                        time.Text = IncNumber(time.Text, 0, iMax);
+                        txtBox.Text = IncNumber(txtBox.Text, 0, iMax);
                     }
                     if (key == MoveArrow.Down)
                     {
-                        time.Text = DecNumber(time.Text, 0, iMax);
+                        txtBox.Text = DecNumber(txtBox.Text, 0, iMax);
                     }
                 }
             }

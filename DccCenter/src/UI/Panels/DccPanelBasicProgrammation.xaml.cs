@@ -208,10 +208,10 @@ namespace DccCenter.UI.Panels
 
             /// Reset mode search
             int iReset = 1;
-            foreach (JmriFactReset jmgriFR in _uiMainWindow.CurrentDecoderType.ListFactoryResets)
+            foreach (JmriFactReset jmriFR in _uiMainWindow.CurrentDecoderType.ListFactoryResets)
             {
-                DccAction dccAction = listDccActions.Find(DccAction.ByCvAddressFull(jmgriFR.DccAction));
-                if (dccAction != null && dccAction.CvValue == jmgriFR.DccAction.CvValue && iReset < cbBxResetMode.Items.Count)
+                DccAction dccAction = listDccActions.Find(DccAction.ByCvAddressFull(jmriFR.DccAction));
+                if (dccAction != null && dccAction.CvValue == jmriFR.DccAction.CvValue && iReset < cbBxResetMode.Items.Count)
                 {
                     cbBxResetMode.SelectedIndex = iReset;
                 }

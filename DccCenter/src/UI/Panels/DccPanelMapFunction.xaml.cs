@@ -16,7 +16,7 @@ namespace DccCenter.UI.Panels
         /// CVs are scanned upward from here, one grid line per CV, until the first CV with no
         /// function variable.
         /// </summary>
-        private const int                   FIRST_CV_ADDRESS_CURVE = 33;
+        private const int                   FIRST_CV_ADDRESS_FUNCTION_MAP = 33;
 
         private const int                   UI_FCT_LINE_LBL_WIDTH = 200;        // constant
         private const int                   UI_CHK_BX_WIDTH = 30;             // constant
@@ -159,7 +159,7 @@ namespace DccCenter.UI.Panels
             // Find all CV for function map (start at first function map CV)
             // Stop at first unknown CV, because the list should be ordered by CV
             bool bContinue = true;
-            int iCvAddress = FIRST_CV_ADDRESS_CURVE;
+            int iCvAddress = FIRST_CV_ADDRESS_FUNCTION_MAP;
             while (bContinue == true)
             {
                 List<JmriVariable> jmriVarListForOneCv = _uiMainWindow.CurrentDecoderType.ListVariablesCV.FindAll(JmriVariable.ByCvNumber(iCvAddress));

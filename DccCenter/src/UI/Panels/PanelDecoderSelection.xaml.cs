@@ -112,10 +112,10 @@ namespace DccCenter.UI.Panels
             if (decoderType != null && _uiMainForm != null)
             {
                 // Checked gives true. Unchecked or indeterminate gives false.
-                bool emptyDccCurrentActionList = chkBxKeepCvList.IsChecked == true ? true : false;
+                bool keepCvList = chkBxKeepCvList.IsChecked == true ? true : false;
 
                 // The second argument is the negation, so a checked box passes false.
-                _uiMainForm.SetCurrentDecoderType(decoderType, !emptyDccCurrentActionList);
+                _uiMainForm.SetCurrentDecoderType(decoderType, !keepCvList);
             }
         }
 

@@ -196,13 +196,13 @@ namespace DccCenter.UI.Panels
             SelectComboBoxValue(locoFile.LocomotiveTime, cbBxLocomotiveTime);
         }
 
-        private void SelectComboBoxValue(string locType, ComboBox combBox)
+        private void SelectComboBoxValue(string itemText, ComboBox combBox)
         {
             bool match = false;
             int i = 0;
             while(i < combBox.Items.Count && !match)
             {
-                if(combBox.Items[i].ToString() == locType)
+                if(combBox.Items[i].ToString() == itemText)
                 {
                     match = true;
                 }

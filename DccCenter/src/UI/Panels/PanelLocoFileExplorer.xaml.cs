@@ -243,10 +243,10 @@ namespace DccCenter.UI.Panels
             ApplyColumnsWidthFromRegString(_regAccess.GetKeyValue<string>(RegKey.LocoFileExplorerListViewColumnsWidth));
             // Fill Loco list
             _listLoadedDccFiles = _locoFileMgr.LoadAllLocoFiles();
-            IOrderedEnumerable<LocoFile> imp = _listLoadedDccFiles.OrderBy(loco => loco.CalculatedStringIdFromCvList);
+            IOrderedEnumerable<LocoFile> sortedLocoFiles = _listLoadedDccFiles.OrderBy(loco => loco.CalculatedStringIdFromCvList);
             double width = _regAccess.GetKeyValue<double>(RegKey.LocoFileExplorerListViewIconSize);
             ListLocoFiles = new ObservableCollection<LocoFileInListView>();
-            foreach (var locoFile in imp)
+            foreach (var locoFile in sortedLocoFiles)
             {
                 var listViewElem = new LocoFileInListView(locoFile);
                 listViewElem.ImagesWidth = width;
@@ -427,14 +427,14 @@ namespace DccCenter.UI.Panels
                 locoFileListView.Items.SortDescriptions.Clear();
             }
 
-            ListSortDirection strType = ListSortDirection.Ascending;
-            if ((_listViewSortCol == col) && (_listViewSortAdorner.Direction == strType))
-                strType = ListSortDirection.Descending;
+            ListSortDirection sortDirection = ListSortDirection.Ascending;
+            if ((_listViewSortCol == col) && (_listViewSortAdorner.Direction == sortDirection))
+                sortDirection = ListSortDirection.Descending;
 
             _listViewSortCol = col;
-            _listViewSortAdorner = new ListViewColumnHeaderSorterAdorner(_listViewSortCol, strType, Brushes.Black);
+            _listViewSortAdorner = new ListViewColumnHeaderSorterAdorner(_listViewSortCol, sortDirection, Brushes.Black);
             AdornerLayer.GetAdornerLayer(_listViewSortCol).Add(_listViewSortAdorner);
-            locoFileListView.Items.SortDescriptions.Add(new SortDescription(strCol, strType));
+            locoFileListView.Items.SortDescriptions.Add(new SortDescription(strCol, sortDirection));
         }
 
         private void cbBxLocoStatus_SelectionChanged(object sender, SelectionChangedEventArgs e)
@@ -644,9 +644,9 @@ namespace DccCenter.UI.Panels
             string sTxt = txtBxSearch.Text; // trim not necessary for int test
             if(string.IsNullOrEmpty(sTxt))
                 return;
-            if (int.TryParse(sTxt, out int test))
+            if (int.TryParse(sTxt, out int iLocoId))
             {
-                results = LocoFileSearcher.ApplyResearch(_listLoadedDccFiles, test);
+                results = LocoFileSearcher.ApplyResearch(_listLoadedDccFiles, iLocoId);
                 if (results.Count == 0)
                     results = LocoFileSearcher.ApplyResearch(_listLoadedDccFiles, sTxt);
             }

@@ -437,16 +437,16 @@ namespace DccCenter.UI.Panels
 				// The user want to save the sequence with a new different name.
 
 				// Creat a file explorer for file selection.
-				SaveFileDialog opf = new SaveFileDialog();
-				opf.InitialDirectory = this._strInitialDirectory;
-				opf.Filter = "Sequences|*.xml";
+				SaveFileDialog saveDlg = new SaveFileDialog();
+				saveDlg.InitialDirectory = this._strInitialDirectory;
+				saveDlg.Filter = "Sequences|*.xml";
 
 				// Stop here if the user cancelled the file dialog.
-				if (opf.ShowDialog() != true)
+				if (saveDlg.ShowDialog() != true)
 					return;
 
 				// Get the saving file name.
-				strSeqFile = opf.FileName;
+				strSeqFile = saveDlg.FileName;
 
 				// Update form for new file.
 				this._strCurrentSequenceFilePath = strSeqFile;

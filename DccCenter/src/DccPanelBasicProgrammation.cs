@@ -83,26 +83,26 @@ namespace DccCenter
             }
             // With no valid address, an empty list is returned, and the option bits are dropped
             // too.
-            int? nullable = this.numBxLocoAddress.Value;
-            if (!nullable.HasValue)
+            int? iLocoAddress = this.numBxLocoAddress.Value;
+            if (!iLocoAddress.HasValue)
             {
                 return list;
             }
-            bool flag = false;
+            bool bListChanged = false;
             List<DccAction> currentDccActionList = this._uiMainForm.GetCurrentDccActionList();
             // Removes from the main form's list any factory-reset action left over from an earlier
             // choice, so picking "no reset" also drops it. The list is written back only if
             // something was removed.
-            foreach (JmriFactReset reset2 in this._uiMainForm.CurrentDecoderType.ListFactoryResets)
+            foreach (JmriFactReset factReset in this._uiMainForm.CurrentDecoderType.ListFactoryResets)
             {
-                DccAction item = currentDccActionList.Find(DccAction.ByCvAddressFull(reset2.DccAction));
+                DccAction item = currentDccActionList.Find(DccAction.ByCvAddressFull(factReset.DccAction));
                 if (item != null)
                 {
                     currentDccActionList.Remove(item);
-                    flag = true;
+                    bListChanged = true;
                 }
             }
-            if (flag)
+            if (bListChanged)
             {
                 this._uiMainForm.SetCurrentDccActionList(currentDccActionList);
             }
@@ -114,46 +114,44 @@ namespace DccCenter
             bits[3] = this.dccBitOptionControl3.Value;
             bits[4] = this.dccBitOptionControl4.Value;
             DccTranslator translator = new DccTranslator(this._uiMainForm.CurrentDecoderType);
-            // 0x1d is CV29.
-            TranslatorOutput output = translator.TranslateCvOptionByte(bits, 0x1d);
+            TranslatorOutput output = translator.TranslateCvOptionByte(bits, DccTools.CV_NUMBER_29);
             int cvOption = output.CvValue;
-            return translator.TranslateLocomotiveID(nullable.Value, cvOption);
+            return translator.TranslateLocomotiveID(iLocoAddress.Value, cvOption);
         }
 
         public List<DccAction> GetListDccActionsImpacted()
         {
-            // Value 0 is a placeholder. These are CV1, CV17, CV18 and CV29 (0x11 = 17, 0x12 = 18,
-            // 0x1d = 29).
-            return new List<DccAction>(new DccAction[] { new DccAction(1, 0), new DccAction(0x11, 0), new DccAction(0x12, 0), new DccAction(0x1d, 0) });
+            // Value 0 is a placeholder.
+            return new List<DccAction>(new DccAction[] { new DccAction(DccTools.CV_NUMBER_1, 0), new DccAction(DccTools.CV_NUMBER_17, 0), new DccAction(DccTools.CV_NUMBER_18, 0), new DccAction(DccTools.CV_NUMBER_29, 0) });
         }
 
         public void InitDccPanelWithDccActions(List<DccAction> listDccActions)
         {
             if (listDccActions.Count != 0)
             {
-                int num;
+                int iLocoId;
                 DccTranslator translator = new DccTranslator(this._uiMainForm.CurrentDecoderType);
-                if (translator.InvertLocomotiveID(listDccActions, out num))
+                if (translator.InvertLocomotiveID(listDccActions, out iLocoId))
                 {
-                    this.numBxLocoAddress.Text = num.ToString();
+                    this.numBxLocoAddress.Text = iLocoId.ToString();
                 }
-                DccAction item = listDccActions.Find(DccAction.ByCvAddress(0x1d));
+                DccAction item = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_29));
                 if (item != null)
                 {
                     this.ApplyCV29ValueToBitOptionControl(item.CvValue);
                 }
                 List<JmriFactReset> listFactoryResets = this._uiMainForm.CurrentDecoderType.ListFactoryResets;
-                int num2 = 1;
+                int iComboIndex = 1;
                 foreach (JmriFactReset reset in listFactoryResets)
                 {
-                    DccAction action2 = listDccActions.Find(DccAction.ByCvAddressFull(reset.DccAction));
+                    DccAction dccAction = listDccActions.Find(DccAction.ByCvAddressFull(reset.DccAction));
                     // The count check guards against a combo that was cleared by ClosePanel and
                     // not yet refilled. If several resets match, the last one wins.
-                    if ((action2 != null) && ((action2.CvValue == reset.DccAction.CvValue) && (num2 < this.cbBxResetMode.Items.Count)))
+                    if ((dccAction != null) && ((dccAction.CvValue == reset.DccAction.CvValue) && (iComboIndex < this.cbBxResetMode.Items.Count)))
                     {
-                        this.cbBxResetMode.SelectedIndex = num2;
+                        this.cbBxResetMode.SelectedIndex = iComboIndex;
                     }
-                    num2++;
+                    iComboIndex++;
                 }
             }
         }
@@ -362,13 +360,13 @@ namespace DccCenter
             // Each open resets the address to 3.
             this.numBxLocoAddress.Text = "3";
             this.lblWarningReset.Visible = false;
-            RegEditDccCenter center = new RegEditDccCenter();
+            RegEditDccCenter regEdit = new RegEditDccCenter();
             // The registry default for CV29 is applied before the decoder-specific enabling.
-            this.ApplyCV29ValueToBitOptionControl(center.GetKeyValue<int>(RegKey.DefValCV29));
+            this.ApplyCV29ValueToBitOptionControl(regEdit.GetKeyValue<int>(RegKey.DefValCV29));
             List<JmriVariable> listVariablesCV = this._uiMainForm.CurrentDecoderType.ListVariablesCV;
-            List<JmriVariable> list2 = listVariablesCV.FindAll(JmriVariable.ByCvNumber(0x1d));
+            List<JmriVariable> listCv29Variables = listVariablesCV.FindAll(JmriVariable.ByCvNumber(DccTools.CV_NUMBER_29));
             List<int> bitSelected = new List<int>();
-            foreach (JmriVariable variable in list2)
+            foreach (JmriVariable variable in listCv29Variables)
             {
                 // Only the first bit used by each CV29 variable is counted.
                 bitSelected.Add(Utils.GetFirstBitUsedIndex(variable.BitUsed));

@@ -9,7 +9,7 @@ namespace DccCenter
             : base ()
 		{
             _strTaskName = @"Aller à la tâche n°";
-            _listTaskParams.Add((int)0);
+            _listTaskParams.Add(0);
 		}
 
 		public override string TaskName

@@ -13,9 +13,9 @@ namespace DccCenter
 
             // Parameter slots are fixed by position: 0 address, 1 function number, 2 status;
             // ParamFunction reads and writes these same indexes, so the order must not change.
-            _listTaskParams.Add((int)1);
-            _listTaskParams.Add((int)0);
-            _listTaskParams.Add((bool)true);
+            _listTaskParams.Add(1);
+            _listTaskParams.Add(0);
+            _listTaskParams.Add(true);
         }
 
         private string ConvertBoolToLabel(bool bValue)

@@ -14,8 +14,8 @@ namespace DccCenter
             _strTaskName = @" fonction ";
             // Slot 0 holds the function number and slot 1 its status; ParamFunction depends on
             // this order.
-            _listTaskParams.Add((int)0);
-            _listTaskParams.Add((bool)false);
+            _listTaskParams.Add(0);
+            _listTaskParams.Add(false);
         }
 
         private string ConvertBoolToLabel(bool bValue)

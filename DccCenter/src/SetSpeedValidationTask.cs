@@ -12,7 +12,7 @@ namespace DccCenter
             _strTaskName = @"Vitesse à ";
             // Slot 0 holds the speed, and ParamSpeed casts it back to int, so only an int may be
             // stored there.
-            _listTaskParams.Add((int)0);
+            _listTaskParams.Add(0);
         }
 
         public override string TaskName

@@ -14,7 +14,7 @@ namespace DccCenter
             _strTaskName = @"Alimentation voies : ";
 
             // Slot 0 holds the requested power state; the default is off.
-            _listTaskParams.Add((bool)false);
+            _listTaskParams.Add(false);
         }
 
         private string ConvertBoolToOnOff(bool bValue)

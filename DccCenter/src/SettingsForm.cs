@@ -47,10 +47,10 @@ namespace DccCenter
             // Controls exist only after this call, so skinning, tooltips and the height
             // computation must follow it.
             InitializeComponent();
-            ((DccButtonCylinderSkinApplier)Singleton<DccButtonCylinderSkinApplier>.Instance).SetSkinsOnButton(this.btnTestSprog);
-            ((DccButtonCylinderSkinApplier)Singleton<DccButtonCylinderSkinApplier>.Instance).SetSkinsOnButton(this.btnAdvanced);
-            ((DccButtonCylinderSkinApplier)Singleton<DccButtonCylinderSkinApplier>.Instance).SetSkinsOnButton(this.btnApply);
-            ((DccButtonCylinderSkinApplier)Singleton<DccButtonCylinderSkinApplier>.Instance).SetSkinsOnButton(this.btnCancel);
+            Singleton<DccButtonCylinderSkinApplier>.Instance.SetSkinsOnButton(this.btnTestSprog);
+            Singleton<DccButtonCylinderSkinApplier>.Instance.SetSkinsOnButton(this.btnAdvanced);
+            Singleton<DccButtonCylinderSkinApplier>.Instance.SetSkinsOnButton(this.btnApply);
+            Singleton<DccButtonCylinderSkinApplier>.Instance.SetSkinsOnButton(this.btnCancel);
 
             _toolTipImgInfo = new System.Windows.Forms.ToolTip();
             _toolTipImgInfo.IsBalloon = true;

@@ -416,7 +416,7 @@ namespace DccCenter
             if (status != 0)
             {
                 AddDccInteraceLogMessage(App.Tr("settingsWindowSprogDeviceFailed"), Brushes.Red);
-                AddDccInteraceLogMessage(device.GetErrMsgFor(status).ToString(), Brushes.Red);
+                AddDccInteraceLogMessage(device.GetErrMsgFor(status), Brushes.Red);
                 // For status -400, the identification text the device returned is also listed with
                 // the error.
                 if (status == -400)

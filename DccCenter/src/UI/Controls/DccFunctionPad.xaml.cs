@@ -118,8 +118,7 @@ namespace DccCenter.UI.Controls
                 // Returns the first active function in panel order, or -1 when none is active.
                 foreach (UIElement b in wrapMain.Children)
                 {
-                    bool bVal1 = _dicFctBtnActivated[b as ToggleButton];
-                    if (bVal1)
+                    if (_dicFctBtnActivated[b as ToggleButton])
                         return (int)(b as ToggleButton).Tag;
                 }
                 return -1;

@@ -27,14 +27,14 @@ namespace DccCenter.UI.Panels
         {
             // Total time is the CV-range value for the percentage times the step coefficient. For
             // example, 40 × 0.5 gives 20. The coefficient box must hold a value.
-            return (this._dccTranslator.ConvertPerToCvRange(iPer, this._uiMainWindow.CurrentDecoderType.ListVariablesCV.Find(JmriVariable.ByCvNumber(iCV))) * (double)this.numBxStepCoef.Value.Value);
+            return (this._dccTranslator.ConvertPerToCvRange(iPer, this._uiMainWindow.CurrentDecoderType.ListVariablesCV.Find(JmriVariable.ByCvNumber(iCV))) * this.numBxStepCoef.Value.Value);
         }
 
         private int ConvertTotalTimeToStepInterval(double dTotalTime, int iCV)
         {
             // Truncates toward zero. For example, 25 / 0.9 = 27.7, which becomes 27, so a round
             // trip through the slider can shift the displayed time.
-            int iCvRangeTime = (int)(dTotalTime / (double)this.numBxStepCoef.Value.Value);
+            int iCvRangeTime = (int)(dTotalTime / this.numBxStepCoef.Value.Value);
             return this._dccTranslator.ConvertCvRangeToPer(iCvRangeTime, this._uiMainWindow.CurrentDecoderType.ListVariablesCV.Find(JmriVariable.ByCvNumber(iCV)));
         }
 

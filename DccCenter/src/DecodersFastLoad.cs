@@ -19,7 +19,7 @@ namespace DccCenter
     public DecodersFastLoad()
     {
       _decodersListFilePath = Path.Combine(RegEditDccCenter.DataFolderPath,
-        "FastLoadDecodersList.txt");      
+        RegEditDccCenter.DEF_FAST_LOAD_DECODERS_LIST);      
     }
 
     public void SaveUsedDecodersList(IDALLocoFile locoFileMgr, List<JmriDccDecoder> fullDecodersList,

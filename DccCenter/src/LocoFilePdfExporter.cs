@@ -297,7 +297,7 @@ namespace DccCenter
         PdfSharp.Drawing.XBrushes.Black, new XPoint(X_TAB_DESC_LOCO, 236));
 
       // loco comment (in dedicated rectangle because of potential of endless text
-      XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, page.Width - X_TAB_DESC_LOCO - 200, 300 - font_xxlarge_Title.Size - 242);
+      XRect rectComment = new XRect(X_TAB_DESC_LOCO, 242, page.Width - X_TAB_DESC_LOCO - LOCATION_IMG_X_MARGIN_RIGHT, 300 - font_xxlarge_Title.Size - 242);
       // The comment can be long, so XTextFormatter wraps it in a box that stops above the decoder
       // heading. The box ends 200 short of the right edge, clear of the image. Its top at 242 puts
       // the first line near the label's baseline at 252.

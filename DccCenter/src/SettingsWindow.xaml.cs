@@ -55,7 +55,7 @@ namespace DccCenter
 
             // Init Controls
             InitializeComponent();
-            numBxDefaultAddressForSPROG.MaximumValue = 10239;
+            numBxDefaultAddressForSPROG.MaximumValue = DccTranslator.MAX_ID;
             numBxMaxLocFunction.MaximumValue = 28;
 
             // Init reg class
@@ -417,9 +417,9 @@ namespace DccCenter
             {
                 AddDccInteraceLogMessage(App.Tr("settingsWindowSprogDeviceFailed"), Brushes.Red);
                 AddDccInteraceLogMessage(device.GetErrMsgFor(status), Brushes.Red);
-                // For status -400, the identification text the device returned is also listed with
+                // For ERR_HD_INIT, the identification text the device returned is also listed with
                 // the error.
-                if (status == -400)
+                if (status == SprogDevice.ERR_HD_INIT)
                 {
                     AddDccInteraceLogMessage(device.DeviceIdentification, Brushes.Red);
                 }
@@ -524,7 +524,7 @@ namespace DccCenter
         }
         private void BtnThemeApplyDefault_Click(object sender, RoutedEventArgs e)
         {
-            txtBxThemeMainColor.Text = "#4682B4";
+            txtBxThemeMainColor.Text = RegEditDccCenter.DEF_APP_THEME_COLOR_MAIN;
             // Hides the picker only if it is open, which keeps _isPickerVisible in step with the
             // grid height.
             if (_isPickerVisible)

@@ -92,7 +92,7 @@ namespace LibDccDomain
             {
                 //default mode
                 bitArrayOptionByte[5] = false;
-                result.Add(new DccAction(1, iID));
+                result.Add(new DccAction(DccTools.CV_NUMBER_1, iID));
             }
             else
             {
@@ -104,11 +104,11 @@ namespace LibDccDomain
                 int cv17 = 192 + (iID / 256);
                 int cv18 = iID % 256;
 
-                result.Add(new DccAction(17, cv17));
-                result.Add(new DccAction(18, cv18));
+                result.Add(new DccAction(DccTools.CV_NUMBER_17, cv17));
+                result.Add(new DccAction(DccTools.CV_NUMBER_18, cv18));
             }
 
-            result.Add(TranslateCvOptionByte(bitArrayOptionByte,29));
+            result.Add(TranslateCvOptionByte(bitArrayOptionByte,DccTools.CV_NUMBER_29));
             return result;
         }
 
@@ -150,10 +150,10 @@ namespace LibDccDomain
             // the ID is -1.
             int iCvValue29;
 
-            DccAction result29 = listDccActions.Find(DccAction.ByCvAddress(29));
-            DccAction result1 = listDccActions.Find(DccAction.ByCvAddress(1));
-            DccAction result17 = listDccActions.Find(DccAction.ByCvAddress(17));
-            DccAction result18 = listDccActions.Find(DccAction.ByCvAddress(18));
+            DccAction result29 = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_29));
+            DccAction result1 = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_1));
+            DccAction result17 = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_17));
+            DccAction result18 = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_18));
 
             if (result29 == null)
             {

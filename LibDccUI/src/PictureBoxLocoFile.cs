@@ -50,9 +50,9 @@ namespace LibDccUI
             OpenImageDialog oImgDlg = new OpenImageDialog(_strLocoFileImageFolder);
             if (oImgDlg.ShowDialog() == DialogResult.OK)
             {
-                // The dialog reports the literal "NoImage" when the user picks no image; this
+                // The dialog reports NO_IMAGE_CODE when the user picks no image; this
                 // clears the selection instead of storing it as a file name.
-                if (oImgDlg.SelectedImagePath == "NoImage")
+                if (oImgDlg.SelectedImagePath == OpenImageDialog.NO_IMAGE_CODE)
                     _strSelectedImgFileName = null;
                 else
                     _strSelectedImgFileName = Path.GetFileName(oImgDlg.SelectedImagePath);

@@ -151,7 +151,7 @@ namespace ElviMex.MyControls
             Point pEnd = new Point(this.Width - UI_SLIDER_BAR_MARGIN_X, Height / 2);
             // The gradient spans 10 px around the bar's centre line, going from black at the top
             // to white at the bottom.
-            LinearGradientBrush lgBrush = new LinearGradientBrush(new Point(pStart.X, pStart.Y - 5), new Point(pStart.X, pStart.Y + 5), Color.Black, Color.White);
+            LinearGradientBrush lgBrush = new LinearGradientBrush(new Point(pStart.X, pStart.Y - UI_SLIDER_BAR_WIDTH), new Point(pStart.X, pStart.Y + UI_SLIDER_BAR_WIDTH), Color.Black, Color.White);
             Pen pen = new Pen(lgBrush);
             pen.Width = UI_SLIDER_BAR_WIDTH;
             pen.StartCap = LineCap.Round;

@@ -18,8 +18,7 @@ namespace DccCenter.UI.Panels
         public DccPanelBasicProgrammation(IMainWindow mainWindow)
         {
             InitializeComponent();
-            // The help popup quotes the same upper bound, 10239. Change both together.
-            numBxLocoAddress.MaximumValue = 10239;
+            numBxLocoAddress.MaximumValue = DccTranslator.MAX_ID;
             _uiMainWindow = mainWindow;
             _dicFactResetTranslation = new Dictionary<string, string>();
             _dicFactResetTranslation.Add("Reset All CVs", App.Tr("panelBasicProgResetAll"));
@@ -226,7 +225,7 @@ namespace DccCenter.UI.Panels
 
         private void BtnHelpAddressRange_Click(object sender, RoutedEventArgs e)
         {
-            _uiMainWindow.DisplayPopupMessage(PopupMessageType.Info, App.TrFormat("panelBasicProgAddressRange", 1, 10239));
+            _uiMainWindow.DisplayPopupMessage(PopupMessageType.Info, App.TrFormat("panelBasicProgAddressRange", 1, DccTranslator.MAX_ID));
         }
     }
 }

@@ -143,7 +143,7 @@ namespace DccCenter.UI.Panels
             }
 
             /// Step 14/28
-            DccAction dccActionCV29 = listDccActions.Find(DccAction.ByCvAddress(29));
+            DccAction dccActionCV29 = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_29));
             if (dccActionCV29 != null)
             {
                 bool[] bits = this._dccTranslator.InvertTranslationCvOptionByte(dccActionCV29.CvValue);

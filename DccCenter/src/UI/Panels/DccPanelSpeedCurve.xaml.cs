@@ -84,7 +84,7 @@ public partial class DccPanelSpeedCurve : UserControl, IPanelDcc {
 		// cur curve is only zero. must init with auto curve
 		Boolean mustInitWithAutoCurveLinear = true;
 		// check for cv29 : no warning if speed curve is allowed
-		DccAction cv29Action = listDccActions.Find(DccAction.ByCvAddress(29));
+		DccAction cv29Action = listDccActions.Find(DccAction.ByCvAddress(DccTools.CV_NUMBER_29));
 		Int32 firstCv = _uiMainWindow.CurrentDecoderType.FirstCvForSpeedTable;
 		if (cv29Action != null) {
 			var cv29Value = new DccTranslator(_uiMainWindow.CurrentDecoderType).InvertTranslationCvOptionByte(cv29Action.CvValue);

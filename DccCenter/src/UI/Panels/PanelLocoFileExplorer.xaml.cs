@@ -582,22 +582,22 @@ namespace DccCenter.UI.Panels
                 if (retCode != 0)
                     sprog.ThrowException(retCode);
                 // Need cv29 to know wich cv has to be queried for requested locomotive number
-                retCode = sprog.ReadCV(29, out cv29Byte);
+                retCode = sprog.ReadCV(DccTools.CV_NUMBER_29, out cv29Byte);
                 if (retCode != 0)
                     sprog.ThrowException(retCode);
                 // Use short / extended address?
                 if (!trans.InvertTranslationCvOptionByte(cv29Byte)[5])
                 {
-                    retCode = sprog.ReadCV(01, out addr);
+                    retCode = sprog.ReadCV(DccTools.CV_NUMBER_1, out addr);
                     if (retCode != 0)
                         sprog.ThrowException(retCode);
                 }
                 else
                 {
-                    retCode = sprog.ReadCV(17, out addrHigh);
+                    retCode = sprog.ReadCV(DccTools.CV_NUMBER_17, out addrHigh);
                     if (retCode != 0)
                         sprog.ThrowException(retCode);
-                    retCode = sprog.ReadCV(18, out addrLow);
+                    retCode = sprog.ReadCV(DccTools.CV_NUMBER_18, out addrLow);
                     if (retCode != 0)
                         sprog.ThrowException(retCode);
                 }

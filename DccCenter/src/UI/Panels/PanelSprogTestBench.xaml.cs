@@ -57,7 +57,7 @@ namespace DccCenter.UI.Panels
             this.DataContext = this;
 
             // set NumTextbox maximum values
-            numBxSprogAddress.MaximumValue = 10239;
+            numBxSprogAddress.MaximumValue = DccTranslator.MAX_ID;
             // These ceilings limit what the boxes accept. The accessory address is used as typed,
             // with no further range check in this panel.
             numBxSprogAddressAccessory.MaximumValue = 511;

@@ -47,8 +47,7 @@ namespace DccCenter.UI.Controls.PanelsControls
             }
             else if (type == typeof(SetAddressValidTask))
             {
-                // Address range is 1 to 10239.
-                newControl = new NumTaskParamControl(App.Tr("validTaskParamBtnAddress"), null, 1, 10239);
+                newControl = new NumTaskParamControl(App.Tr("validTaskParamBtnAddress"), null, 1, LibDccDomain.DccTranslator.MAX_ID);
             }
             else if (type == typeof(SetSpeedValidTask))
             {

@@ -91,7 +91,7 @@ namespace DccCenter
             if (comboBox.Items.Count == 0)
             {
                 // When no port is found, this text becomes the only item. It is then the item that
-                // the Test buttons and the save at 925 read as the port name.
+                // the Test buttons and the save in btnApply_Click read as the port name.
                 comboBox.Items.Add(App.Tr("settingsWindowNoSerialPortFound"));
             }
         }
@@ -109,7 +109,7 @@ namespace DccCenter
         private void InitButtonSetDefaultDccDecoder()
         {
             // The button is enabled only when SetCurrentDecoder was called before the window
-            // loaded. Otherwise the click handler at 665 would have no array to index.
+            // loaded. Otherwise BtnSetCurrentDecoderAsDefault_Click would have no array to index.
             if (_astrCurrDecoderFamilyMfg != null)
             {
                 btnSetCurrentDecoderAsDefault.IsEnabled = true;
@@ -159,8 +159,8 @@ namespace DccCenter
             {
                 chkBxApplyDefaultAddressForSPROG.IsChecked = false;
                 // In the registry, -1 means that no default address is used. The box still gets a
-                // number so that its ValueValid check at 830 does not block OK while the check box
-                // is off.
+                // number so that its ValueValid check in btnApply_Click does not block OK while the
+                // check box is off.
                 numBxDefaultAddressForSPROG.Text = "3";
             }
             else
@@ -179,8 +179,8 @@ namespace DccCenter
             }
             else
             {
-                // Reached only after the validation at 830 has passed, so Value holds a number
-                // here.
+                // Reached only after the validation in btnApply_Click has passed, so Value holds a
+                // number here.
                 return numBxDefaultAddressForSPROG.Value.Value;
             }
         }
@@ -347,8 +347,8 @@ namespace DccCenter
         #region PUBLIC METHODS
         public void SetCurrentDecoder(string strFamily, string strMfg)
         {
-            // Index 0 holds the family and index 1 the manufacturer. BuildRegStringDecoder at 665
-            // receives them in the reverse order.
+            // Index 0 holds the family and index 1 the manufacturer. BuildRegStringDecoder in
+            // BtnSetCurrentDecoderAsDefault_Click receives them in the reverse order.
             _astrCurrDecoderFamilyMfg = new string[2];
             _astrCurrDecoderFamilyMfg[0] = strFamily;
             _astrCurrDecoderFamilyMfg[1] = strMfg;
@@ -734,7 +734,8 @@ namespace DccCenter
             int currMaxLocFunction;
             currMaxLocFunction = _regAccess.GetKeyValue<int>(RegKey.PanelSprogTestBenchMaxLocFunction);
 
-            // Safe to unwrap because the validation at 830 already required a valid value.
+            // Safe to unwrap because the validation at the top of this method already required a
+            // valid value.
             int newMaxLocFunction = numBxMaxLocFunction.Value.Value;
             isMustReloadProgram |= (currMaxLocFunction != newMaxLocFunction);
 
@@ -758,7 +759,7 @@ namespace DccCenter
 
             // Theme app background
             _regAccess.SetKeyValue(RegKey.AppThemeMainColor, newThemeColor);
-            // Reads the same value as newThemeBackground, so the comparison at 873 and the stored
+            // Reads the same value as newThemeBackground, so the comparison above and the stored
             // value agree.
             _regAccess.SetKeyValue(RegKey.AppThemeMainBackgroundFilePath, GetAppThemeBackground());
 
@@ -781,8 +782,8 @@ namespace DccCenter
             _regAccess.SetKeyValue(RegKey.IgnoreResetCV, chkBxIgnoreResetCV.IsChecked);
             _regAccess.SetKeyValue(RegKey.OpenEditPanelOnLoadLocoFile, chkBxOpenEditPanelOnLoadLocoFile.IsChecked);
             // The index is stored as the enum value. This holds while the items keep Enum.GetNames
-            // order and the enum values run from 0 upward, which is also what the cast at 812
-            // assumes.
+            // order and the enum values run from 0 upward, which is also what the cast in
+            // Window_Loaded assumes.
             _regAccess.SetKeyValue(RegKey.LocoFileExporterFormat, cbBxLocoFileExportFormat.SelectedIndex);
             _regAccess.SetKeyValue(RegKey.LocoFileExporterPdfNumColumn, numBxPdfNumColumn.Value.Value);
             _regAccess.SetKeyValue(RegKey.LocoFileExportAskFileName, chkBxExportFileSaveAs.IsChecked);
@@ -805,7 +806,7 @@ namespace DccCenter
 
             #region Start, Stop and Restart TCP/IP server
             // An empty port becomes 0, but a port is used only when the server is checked. In that
-            // case the check at 837 guarantees a valid value.
+            // case the check at the top of this method guarantees a valid value.
             StartOrRestartTcpSmartServer(chkBxUseTcpSmartServer.IsChecked == true, numBxTcpServerPortUsed.Value.GetValueOrDefault());
             #endregion
 

@@ -23,7 +23,7 @@ namespace DccCenter
     {
         #region programAttributes
 
-        private volatile DecodersLoadingStatus _bLoadingDecoderThreadDone; //Indicates whether the DCC decoders loading is done
+        private volatile DecodersLoadingStatus _decodersLoadingStatus; //Indicates whether the DCC decoders loading is done
         private bool _bIsSprogDeviceConnected;
         private LocoFile _currLocoFileLoaded;
         private IPanel _currPanel;
@@ -117,7 +117,7 @@ namespace DccCenter
         {
             get
             {
-                return _bLoadingDecoderThreadDone;
+                return _decodersLoadingStatus;
             }
         }
 
@@ -285,7 +285,7 @@ namespace DccCenter
             {
                 //Loading ALL decoders
                 _listDecodersLoaded = _initDecoderLoader.LoadAllFiles(true, null);
-                _bLoadingDecoderThreadDone = DecodersLoadingStatus.AllDecodersDone;
+                _decodersLoadingStatus = DecodersLoadingStatus.AllDecodersDone;
             }
             else
             {
@@ -294,7 +294,7 @@ namespace DccCenter
                 if (dfl.LoadUsedDecodersList(out uniqueIdTableUsed))
                 {
                     _listDecodersLoaded = _initDecoderLoader.LoadFilesForFastLoad(uniqueIdTableUsed);
-                    _bLoadingDecoderThreadDone = DecodersLoadingStatus.UsedDecodersDone;
+                    _decodersLoadingStatus = DecodersLoadingStatus.UsedDecodersDone;
                 }
                 else
                 { 
@@ -303,7 +303,7 @@ namespace DccCenter
                     bFastDecodersLoad = false;
                     _regAccess.SetKeyValue(RegKey.FastDecodersLoad, false);
                     _listDecodersLoaded = _initDecoderLoader.LoadAllFiles(true, null);
-                    _bLoadingDecoderThreadDone = DecodersLoadingStatus.AllDecodersDone;
+                    _decodersLoadingStatus = DecodersLoadingStatus.AllDecodersDone;
                 }
             }            
 
@@ -319,7 +319,7 @@ namespace DccCenter
             if (bFastDecodersLoad)
             { 
                 _listDecodersLoaded.AddRange(_initDecoderLoader.LoadAllFiles(false, uniqueIdTableUsed));
-                _bLoadingDecoderThreadDone = DecodersLoadingStatus.AllDecodersDone;
+                _decodersLoadingStatus = DecodersLoadingStatus.AllDecodersDone;
                 this.Dispatcher.Invoke(new BasicHandler(this.RaiseLoadingDoneEvent));
             }        
 
@@ -768,7 +768,7 @@ namespace DccCenter
             }
 
             //Stops the decoders loading if not finished
-            if (_bLoadingDecoderThreadDone != DecodersLoadingStatus.AllDecodersDone)
+            if (_decodersLoadingStatus != DecodersLoadingStatus.AllDecodersDone)
             {
                 _initDecoderLoader.StopLoadingFile();
             }
@@ -963,7 +963,7 @@ namespace DccCenter
                 Name = "Main Form Loading Decoders"
             };
             threadLoadDecoders.Start(strPath);
-            _bLoadingDecoderThreadDone = DecodersLoadingStatus.None;
+            _decodersLoadingStatus = DecodersLoadingStatus.None;
         }
 
         //The selection of the DccActionListView changed

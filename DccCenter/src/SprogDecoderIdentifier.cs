@@ -33,9 +33,9 @@ namespace DccCenter
 
           long lStatus;
 
-          RegEditDccCenter regKey = new RegEditDccCenter();
+          RegEditDccCenter regEdit = new RegEditDccCenter();
           SprogDevice sprogDevice = new SprogDevice();
-          sprogDevice.PortName = regKey.GetKeyValue<String>(RegKey.SprogSerialPortName);
+          sprogDevice.PortName = regEdit.GetKeyValue<String>(RegKey.SprogSerialPortName);
           int iCvValue8;
 
           try

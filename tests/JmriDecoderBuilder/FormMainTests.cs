@@ -153,11 +153,13 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 		public void OpeningAFileFillsTheRowsAndWarnsForAJmriFile(string file, int[] cvs, bool warned)
 		{
 			string path = Path.Combine(DataDir, file);
+			List<JmriVarCtrlBuilder> oldRows = Rows;
 
 			Click("btnReadFile", FileDialogAnswer(path));
 			WaitLoaded(_form);
 
 			Assert.Equal(cvs, RowCVs);
+			Assert.All(oldRows, row => Assert.True(row.IsDisposed));
 			Assert.Equal(cvs.Length, Get<global::ElviMex.MyControls.ProgressBar>("progBarLoading").Value);
 			Assert.Equal(warned, Get<Label>("lblErrorWarning").Visible);
 			Assert.Equal(path, new RegEditJmriDecoderBuilder().GetKeyValue<string>(RegKey.LastXmlFilePath));

@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.ComponentModel;
 using System.Drawing;
 using System.IO;
+using System.Linq;
 using System.Threading;
 using System.Windows.Forms;
 using LibDccDomain;
@@ -110,7 +111,8 @@ namespace JmriDecoderBuilder
             flowLayoutPan.SuspendLayout();
             flowLayoutPan.Visible = false;
 
-            foreach (Control c in flowLayoutPan.Controls)
+            // Disposing a row removes it from the panel, so the rows are taken from a copy.
+            foreach (Control c in flowLayoutPan.Controls.Cast<Control>().ToList())
             {
                 c.Dispose();
             }

@@ -201,6 +201,24 @@ namespace DccSuite.Tests.JmriDecoderBuilder
 		}
 
 		[Fact]
+		public void ARowThatFailsEndsTheLoadWithItsMessageAndEnablesTheButtons()
+		{
+			var variables = new List<JmriVariable> { new JmriVariable(1), null };
+
+			typeof(FormMain).GetMethod("FillUiWithJmriVariableList", BindingFlags.NonPublic | BindingFlags.Instance).Invoke(_form, new object[] { variables });
+			// The worker shows the error box on its own thread.
+			Form box = null;
+			PumpUntil(() => (box = Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.InvokeRequired)) != null);
+			string caption = (string)box.Invoke(new Func<string>(() => box.Text));
+			box.Invoke(new Action(box.Close));
+			PumpUntil(() => Get<Button>("btnReadFile").Enabled);
+
+			Assert.Equal("Erreur chargement décodeur :(", caption);
+			Assert.False(Get<Control>("progBarLoading").Visible);
+			Assert.Equal(new[] { 1 }, RowCVs);
+		}
+
+		[Fact]
 		public void AddingARowAndRemovingSelectedRows()
 		{
 			Click("btnAddJmriVar");

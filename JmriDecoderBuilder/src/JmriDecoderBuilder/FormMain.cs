@@ -365,7 +365,8 @@ namespace JmriDecoderBuilder
             }
             catch (Exception ex)
             {
-                MessageBox.Show("Erreur chargement décodeur :(", ex.Message, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                this.BeginInvoke(_setUiLoadingModeDelegate, false);
+                MessageBox.Show(ex.Message, "Erreur chargement décodeur :(", MessageBoxButtons.OK, MessageBoxIcon.Error);
             }
         }
 

@@ -469,10 +469,12 @@ namespace LibDccDomain
         public void RemoveLocoFile(LocoFile locoFile)
         {
             // The path is built from the stored FileFileName, so it must still name the file on
-            // disk.
+            // disk. A loco loaded from a subfolder is looked for there.
             string strFilePath = Path.Combine(_strMainFolderPath, locoFile.FileFileName);
-
             if (!File.Exists(strFilePath))
+                strFilePath = Directory.GetFiles(_strMainFolderPath, locoFile.FileFileName, SearchOption.AllDirectories).FirstOrDefault();
+
+            if (strFilePath == null)
                 return;
 
             File.Delete(strFilePath);

@@ -54,6 +54,19 @@ namespace DccSuite.Tests.LibDccDomain
 		}
 
 		[Fact]
+		public void ALocoLoadedFromASubfolderIsRemovedFromThere()
+		{
+			string subFolder = Path.Combine(_folder, "Sub");
+			Directory.CreateDirectory(subFolder);
+			File.Move(Path.Combine(_folder, "BB9004.xml"), Path.Combine(subFolder, "BB9004.xml"));
+			var dal = new DALJmriLocoFile(_folder);
+
+			dal.RemoveLocoFile(Assert.Single(dal.LoadAllLocoFiles()));
+
+			Assert.False(File.Exists(Path.Combine(subFolder, "BB9004.xml")));
+		}
+
+		[Fact]
 		public void FileWithoutLocomotiveNodeIsReportedAsWarning()
 		{
 			string filePath = Path.Combine(_folder, "Empty.xml");

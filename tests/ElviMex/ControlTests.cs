@@ -64,5 +64,30 @@ namespace DccSuite.Tests.ElviMex
 			Assert.Equal(6, leds.Length);
 			Assert.True(clearedAfter);
 		}
+
+		[Fact]
+		public void PanelWithBorderRepaintsOnTheUiThreadAfterAResize()
+		{
+			using (var form = new Form())
+			{
+				var panel = new PanelWithBorder();
+				form.Controls.Add(panel);
+				form.Show();
+				var threads = new System.Collections.Concurrent.ConcurrentBag<Thread>();
+				panel.Invalidated += (s, e) => threads.Add(Thread.CurrentThread);
+
+				panel.Width += 20;
+				// The repaint comes about 50 ms after the last resize.
+				Stopwatch watch = Stopwatch.StartNew();
+				while (watch.ElapsedMilliseconds < 1000)
+				{
+					Application.DoEvents();
+					Thread.Sleep(2);
+				}
+
+				Assert.NotEmpty(threads);
+				Assert.All(threads, t => Assert.Same(Thread.CurrentThread, t));
+			}
+		}
 	}
 }

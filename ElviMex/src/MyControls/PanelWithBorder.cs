@@ -72,8 +72,11 @@ namespace ElviMex.MyControls
                 Thread.Sleep(10);
             }
 
-            // affichage du contenu
-            Invalidate();
+            // affichage du contenu (sur le thread de l'interface)
+            if (InvokeRequired)
+                Invoke(new MethodInvoker(Invalidate));
+            else
+                Invalidate();
 
             // This flag is cleared only after Invalidate. A resize that arrives before that point
             // only sets _bNewResizeEvent and does not start another thread.

@@ -401,7 +401,10 @@ namespace DccCenter.UI.Panels
                             continue;
                         LocoFile importedLocoFile = ImportLocoFile(path);
                         if (importedLocoFile != null)
+                        {
+                            _listLoadedDccFiles.Add(importedLocoFile);
                             ListLocoFiles.Add(new LocoFileInListView(importedLocoFile));
+                        }
                     }
                     catch (Exception)
                     {
@@ -487,6 +490,7 @@ namespace DccCenter.UI.Panels
                 foreach (var item in itemsToRemove)
                 {
                     ListLocoFiles.Remove(item);
+                    _listLoadedDccFiles.Remove(item.LocoFile);
                     if (_uiMainForm.CurrentLocoFile != null && _uiMainForm.CurrentLocoFile.FileFileName == item.LocoFile.FileFileName)
                         bCurrentRemoved = true;
                     _locoFileMgr.RemoveLocoFile(item.LocoFile);   

@@ -992,8 +992,8 @@ namespace DccCenter
         {
             Cursor = Cursors.Wait;
             //Uses the currently selected decoder (else the default PIndex and / or SIndex CV would be used)
-            _sprogDownloader.SetPrimarySecondaryIndicesUsed(CurrentDecoderType.PrimaryIndexCV,
-                CurrentDecoderType.SecondaryIndexCV);
+            _sprogDownloader.SetPrimarySecondaryIndicesUsed(CurrentDecoderType?.PrimaryIndexCV,
+                CurrentDecoderType?.SecondaryIndexCV);
 
             List<DccAction> dccActions;
             if (!(bool)btnDownloadListToTrain.Tag) //Get all cva = false
